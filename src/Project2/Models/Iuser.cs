@@ -1,0 +1,7 @@
+namespace project2.Models
+{
+    public interface Iuser
+    {
+        bool verifylogin(user u);
+    }
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+
+namespace project2.Models
+{
+    public class saleClass : Isale
+    {
+        public void Addsale(sale s)
+        {
+            using (Database1Entities cx = new Database1Entities())
+            {
+                cx.sales.Add(s);
+                cx.SaveChanges();
+            }
+        }
+
+        public sale update(int id)
+        {
+            using (Database1Entities v = new Database1Entities())
+            {
+                sale m = v.sales.Find(id);
+                return m;
+            }
+        }
+
+        public void updateconfirm(sale t1)
+        {
+            using (Database1Entities var = new Database1Entities())
+            {
+                sale m = var.sales.Find(t1.Id);
+                m.name = t1.name;
+                m.phnno = t1.phnno;
+                m.address = t1.address;
+                m.email = t1.email;
+                var.SaveChanges();
+            }
+        }
+        public void delete(int id)
+        {
+            using (Database1Entities var = new Database1Entities())
+            {
+                sale m = var.sales.Find(id);
+                var.sales.Remove(m);
+                var.SaveChanges();
+            }
+        }
+    }
+}
