@@ -148,7 +148,7 @@ namespace Project2
 
 
         [STAThread]
-        public static void main(String[] cmdArgs)
+        public static void Main(String[] cmdArgs)
         {
 
             if(cmdArgs.GetLength(0) >= 1)
