@@ -249,6 +249,7 @@ namespace Project2
 			General.Language = "en-US";
 			Project2.Properties.Settings.Default.Save();
 			base.Controls.Clear();
+			base.IsMdiContainer = false;
 			this.InitializeComponent();
 			this.ChangeBackColor();
 			base.WindowState = System.Windows.Forms.FormWindowState.Normal;
@@ -268,6 +269,7 @@ namespace Project2
 			General.Language = "ar-JO";
 			Project2.Properties.Settings.Default.Save();
 			base.Controls.Clear();
+			base.IsMdiContainer = false;
 			this.InitializeComponent();
 			this.ChangeBackColor();
 			base.WindowState = System.Windows.Forms.FormWindowState.Normal;
@@ -549,7 +551,6 @@ namespace Project2
 			e.Graphics.DrawString("                                    ---------------                                           ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 3));
 			e.Graphics.DrawString("                                                            :صافي المبيعات", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
 			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", num4 - num6) + "                                   ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
-			e.Graphics.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -53,6 +53,8 @@ namespace project2.App_Start
             kernel.Bind<IProductRepository>().To<ProductRepository>();
             kernel.Bind<IadminRepository>().To<AdminRepository>();        
             kernel.Bind<IOrderRepository>().To<OrderRepository>();
+            kernel.Bind<Imember>().To<memberclass>();
+            kernel.Bind<Iuser>().To<userclass>();
 
         }        
     }

@@ -22,7 +22,7 @@ namespace project2.Controllers
             if(i)
             {
                 Session["username"] = "u.username";
-                return RedirectToAction("admin","Admin");
+                return RedirectToAction("Index","Admin");
             }
             else
             {

@@ -56,8 +56,8 @@ namespace Project2.Forms
                 dt1.Clear();
                 da1 = new SqlDataAdapter("Select CategoryName  From  CategoryListTable", General.conn);
                 da1.Fill(dt1);
-                comboBox.DataSource = dt1;
                 comboBox.DisplayMember = "CategoryName";
+                comboBox.DataSource = dt1;
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
         }

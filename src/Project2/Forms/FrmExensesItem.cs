@@ -140,9 +140,9 @@ namespace Project2.Forms
             {
                 string msg = "";
                 if (General.Language == "ar-JO")
-                    msg = "حذف العنصر المحدد ";
+                    msg = "تم التعديل بنجاح";
                 if (General.Language == "en-US")
-                    msg = "Delete This Item";
+                    msg = "Edited Successfully";
 
                 try
                 {

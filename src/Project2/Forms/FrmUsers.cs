@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using _Data;
 using ComponentFactory.Krypton.Toolkit;
-using _Data.DataSets;
 
 namespace Project2.Forms
 {

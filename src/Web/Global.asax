@@ -1,0 +1,1 @@
+<%@ Application Inherits="project2.MvcApplication" Language="C#" %>
