@@ -4,4 +4,4 @@ set -e
 export DEBIAN_FRONTEND=noninteractive
 apt-get update -qq
 apt-get install -y -qq mono-complete xvfb xauth libgdiplus postgresql nginx mono-fastcgi-server4 \
-  cups printer-driver-cups-pdf >/dev/null
+  cups printer-driver-cups-pdf poppler-utils >/dev/null
