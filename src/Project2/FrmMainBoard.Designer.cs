@@ -551,6 +551,7 @@ namespace Project2
 			e.Graphics.DrawString("                                    ---------------                                           ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 3));
 			e.Graphics.DrawString("                                                            :صافي المبيعات", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
 			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", num4 - num6) + "                                   ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
+			// The print controller disposes the page's Graphics; disposing it here crashes Mono's printing.
 		}
 
 		protected override void Dispose(bool disposing)

@@ -930,7 +930,7 @@ namespace Project2.Forms
                 e.Graphics.DrawString("   " + General.UsernName + "                                                                ", new Font("Arial", 8, FontStyle.Bold),
               Brushes.Black, new System.Drawing.Point(0, y += 0));
 
-                e.Graphics.Dispose();
+                // The print controller disposes the page's Graphics; disposing it here crashes Mono's printing.
             }
             catch(Exception ex)
             {

@@ -160,7 +160,7 @@ namespace Project2.Forms
 
 
                 // The page Graphics is disposed here by hand; nothing is drawn after this call.
-                e.Graphics.Dispose();
+                // The print controller disposes the page's Graphics; disposing it here crashes Mono's printing.
 
 
             }
@@ -529,7 +529,7 @@ namespace Project2.Forms
                 e.Graphics.DrawString("                                                  مجموع البيع   :  " + string.Format("{0:N2}" , this.lblTotalPrice.Text) , new Font("Arial", 9, FontStyle.Bold), Brushes.Black, new Point(0, height = height + 5));
 
 
-                e.Graphics.Dispose();
+                // The print controller disposes the page's Graphics; disposing it here crashes Mono's printing.
 
 
             }
