@@ -1,272 +1,98 @@
+using System;
 using System.Data.Entity;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 
 namespace project2.Models{
     /// <summary>
-    /// Each call opens and disposes its own Database1Entities3 context, as UserRepository does.
+    /// Each call opens and disposes its own Database1Entities3 context, as UserRepository does. The
+    /// nine categories share the five generic helpers below; find returns the items whose Name
+    /// matches the given entity's.
     /// </summary>
     public class ProductRepository:IProductRepository{
 
-        public List<WomenCasual> womenCasual(){
+        private static List<T> list<T>() where T:class{
             using(Database1Entities3 b=new Database1Entities3()){
-                return b.WomenCasuals.ToList();
+                return b.Set<T>().ToList();
             }
         }
-        public void savewc(WomenCasual p){
+        private static void save<T>(T p) where T:class{
             using(Database1Entities3 b=new Database1Entities3()){
-                b.WomenCasuals.Add(p);
+                b.Set<T>().Add(p);
                 b.SaveChanges();
             }
         }
-        public List<WomenCasual> findWomenCasual(WomenCasual p){
+        private static List<T> find<T>(Expression<Func<T,bool>> sameName) where T:class{
             using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.WomenCasuals where x.Name==p.Name select x).ToList();
+                return b.Set<T>().Where(sameName).ToList();
             }
         }
-        public void updateWomenCasual(WomenCasual p){
+        private static void update<T>(T p) where T:class{
             using(Database1Entities3 b=new Database1Entities3()){
                 b.Entry(p).State=EntityState.Modified;
                 b.SaveChanges();
             }
         }
-        public void delWomenCasual(int id){
+        private static void del<T>(int id) where T:class{
             using(Database1Entities3 b=new Database1Entities3()){
-                b.WomenCasuals.Remove(b.WomenCasuals.Find(id));
+                b.Set<T>().Remove(b.Set<T>().Find(id));
                 b.SaveChanges();
             }
         }
 
-        public List<WomenFancy> womenFancy(){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return b.WomenFancies.ToList();
-            }
-        }
-        public void savewf(WomenFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.WomenFancies.Add(p);
-                b.SaveChanges();
-            }
-        }
-        public List<WomenFancy> findWomenFancy(WomenFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.WomenFancies where x.Name==p.Name select x).ToList();
-            }
-        }
-        public void updateWomenFancy(WomenFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.Entry(p).State=EntityState.Modified;
-                b.SaveChanges();
-            }
-        }
-        public void delWomenFancy(int id){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.WomenFancies.Remove(b.WomenFancies.Find(id));
-                b.SaveChanges();
-            }
-        }
+        public List<WomenCasual> womenCasual(){ return list<WomenCasual>(); }
+        public void savewc(WomenCasual p){ save(p); }
+        public List<WomenCasual> findWomenCasual(WomenCasual p){ return find<WomenCasual>(x=>x.Name==p.Name); }
+        public void updateWomenCasual(WomenCasual p){ update(p); }
+        public void delWomenCasual(int id){ del<WomenCasual>(id); }
 
-        public List<WomenFormal> womenFormal(){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return b.WomenFormals.ToList();
-            }
-        }
-        public void savewfo(WomenFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.WomenFormals.Add(p);
-                b.SaveChanges();
-            }
-        }
-        public List<WomenFormal> findWomenFormal(WomenFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.WomenFormals where x.Name==p.Name select x).ToList();
-            }
-        }
-        public void updateWomenFormal(WomenFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.Entry(p).State=EntityState.Modified;
-                b.SaveChanges();
-            }
-        }
-        public void delWomenFormal(int id){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.WomenFormals.Remove(b.WomenFormals.Find(id));
-                b.SaveChanges();
-            }
-        }
+        public List<WomenFancy> womenFancy(){ return list<WomenFancy>(); }
+        public void savewf(WomenFancy p){ save(p); }
+        public List<WomenFancy> findWomenFancy(WomenFancy p){ return find<WomenFancy>(x=>x.Name==p.Name); }
+        public void updateWomenFancy(WomenFancy p){ update(p); }
+        public void delWomenFancy(int id){ del<WomenFancy>(id); }
 
-        public List<MenCasual> menCasual(){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return b.MenCasuals.ToList();
-            }
-        }
-        public void savemc(MenCasual p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.MenCasuals.Add(p);
-                b.SaveChanges();
-            }
-        }
-        public List<MenCasual> findMenCasual(MenCasual p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.MenCasuals where x.Name==p.Name select x).ToList();
-            }
-        }
-        public void updateMenCasual(MenCasual p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.Entry(p).State=EntityState.Modified;
-                b.SaveChanges();
-            }
-        }
-        public void delMenCasual(int id){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.MenCasuals.Remove(b.MenCasuals.Find(id));
-                b.SaveChanges();
-            }
-        }
+        public List<WomenFormal> womenFormal(){ return list<WomenFormal>(); }
+        public void savewfo(WomenFormal p){ save(p); }
+        public List<WomenFormal> findWomenFormal(WomenFormal p){ return find<WomenFormal>(x=>x.Name==p.Name); }
+        public void updateWomenFormal(WomenFormal p){ update(p); }
+        public void delWomenFormal(int id){ del<WomenFormal>(id); }
 
-        public List<MenFancy> menFancy(){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return b.MenFancies.ToList();
-            }
-        }
-        public void savemf(MenFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.MenFancies.Add(p);
-                b.SaveChanges();
-            }
-        }
-        public List<MenFancy> findMenFancy(MenFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.MenFancies where x.Name==p.Name select x).ToList();
-            }
-        }
-        public void updateMenFancy(MenFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.Entry(p).State=EntityState.Modified;
-                b.SaveChanges();
-            }
-        }
-        public void delMenFancy(int id){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.MenFancies.Remove(b.MenFancies.Find(id));
-                b.SaveChanges();
-            }
-        }
+        public List<MenCasual> menCasual(){ return list<MenCasual>(); }
+        public void savemc(MenCasual p){ save(p); }
+        public List<MenCasual> findMenCasual(MenCasual p){ return find<MenCasual>(x=>x.Name==p.Name); }
+        public void updateMenCasual(MenCasual p){ update(p); }
+        public void delMenCasual(int id){ del<MenCasual>(id); }
 
-        public List<MenFormal> menFormal(){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return b.MenFormals.ToList();
-            }
-        }
-        public void savemfo(MenFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.MenFormals.Add(p);
-                b.SaveChanges();
-            }
-        }
-        public List<MenFormal> findMenFormal(MenFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.MenFormals where x.Name==p.Name select x).ToList();
-            }
-        }
-        public void updateMenFormal(MenFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.Entry(p).State=EntityState.Modified;
-                b.SaveChanges();
-            }
-        }
-        public void delMenFormal(int id){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.MenFormals.Remove(b.MenFormals.Find(id));
-                b.SaveChanges();
-            }
-        }
+        public List<MenFancy> menFancy(){ return list<MenFancy>(); }
+        public void savemf(MenFancy p){ save(p); }
+        public List<MenFancy> findMenFancy(MenFancy p){ return find<MenFancy>(x=>x.Name==p.Name); }
+        public void updateMenFancy(MenFancy p){ update(p); }
+        public void delMenFancy(int id){ del<MenFancy>(id); }
 
-        public List<KisdsCasual> kidsCasual(){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return b.KisdsCasuals.ToList();
-            }
-        }
-        public void savekc(KisdsCasual p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.KisdsCasuals.Add(p);
-                b.SaveChanges();
-            }
-        }
-        public List<KisdsCasual> findKidsCasual(KisdsCasual p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.KisdsCasuals where x.Name==p.Name select x).ToList();
-            }
-        }
-        public void updateKidsCasual(KisdsCasual p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.Entry(p).State=EntityState.Modified;
-                b.SaveChanges();
-            }
-        }
-        public void delKidsCasual(int id){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.KisdsCasuals.Remove(b.KisdsCasuals.Find(id));
-                b.SaveChanges();
-            }
-        }
+        public List<MenFormal> menFormal(){ return list<MenFormal>(); }
+        public void savemfo(MenFormal p){ save(p); }
+        public List<MenFormal> findMenFormal(MenFormal p){ return find<MenFormal>(x=>x.Name==p.Name); }
+        public void updateMenFormal(MenFormal p){ update(p); }
+        public void delMenFormal(int id){ del<MenFormal>(id); }
 
-        public List<KidsFancy> kidsFancy(){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return b.KidsFancies.ToList();
-            }
-        }
-        public void savekf(KidsFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.KidsFancies.Add(p);
-                b.SaveChanges();
-            }
-        }
-        public List<KidsFancy> findKidsFancy(KidsFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.KidsFancies where x.Name==p.Name select x).ToList();
-            }
-        }
-        public void updateKidsFancy(KidsFancy p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.Entry(p).State=EntityState.Modified;
-                b.SaveChanges();
-            }
-        }
-        public void delKidsFancy(int id){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.KidsFancies.Remove(b.KidsFancies.Find(id));
-                b.SaveChanges();
-            }
-        }
+        public List<KisdsCasual> kidsCasual(){ return list<KisdsCasual>(); }
+        public void savekc(KisdsCasual p){ save(p); }
+        public List<KisdsCasual> findKidsCasual(KisdsCasual p){ return find<KisdsCasual>(x=>x.Name==p.Name); }
+        public void updateKidsCasual(KisdsCasual p){ update(p); }
+        public void delKidsCasual(int id){ del<KisdsCasual>(id); }
 
-        public List<KidsFormal> kidsFormal(){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return b.KidsFormals.ToList();
-            }
-        }
-        public void savekfo(KidsFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.KidsFormals.Add(p);
-                b.SaveChanges();
-            }
-        }
-        public List<KidsFormal> findKidsFormal(KidsFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                return(from x in b.KidsFormals where x.Name==p.Name select x).ToList();
-            }
-        }
-        public void updateKidsFormal(KidsFormal p){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.Entry(p).State=EntityState.Modified;
-                b.SaveChanges();
-            }
-        }
-        public void delKidsFormal(int id){
-            using(Database1Entities3 b=new Database1Entities3()){
-                b.KidsFormals.Remove(b.KidsFormals.Find(id));
-                b.SaveChanges();
-            }
-        }
+        public List<KidsFancy> kidsFancy(){ return list<KidsFancy>(); }
+        public void savekf(KidsFancy p){ save(p); }
+        public List<KidsFancy> findKidsFancy(KidsFancy p){ return find<KidsFancy>(x=>x.Name==p.Name); }
+        public void updateKidsFancy(KidsFancy p){ update(p); }
+        public void delKidsFancy(int id){ del<KidsFancy>(id); }
+
+        public List<KidsFormal> kidsFormal(){ return list<KidsFormal>(); }
+        public void savekfo(KidsFormal p){ save(p); }
+        public List<KidsFormal> findKidsFormal(KidsFormal p){ return find<KidsFormal>(x=>x.Name==p.Name); }
+        public void updateKidsFormal(KidsFormal p){ update(p); }
+        public void delKidsFormal(int id){ del<KidsFormal>(id); }
     }
 }
