@@ -54,61 +54,38 @@ namespace Project2.Forms
 
         private void btnBackup_Click(object sender, EventArgs e)
         {
-            if (txtBackupPath.Text == string.Empty)
-            { txtBackupPath.Focus(); return; }
-            string doneMsg = "";
-            string failMsg = "";
-            if (General.Language == "en-US")
-            {
-                doneMsg = "Backup done";
-                failMsg = "Backup failed";
-            }
-            if (General.Language == "ar-JO")
-            {
-                doneMsg = "تم النسخ الاحتياطي بنجاح";
-                failMsg = "فشل النسخ الاحتياطي";
-            }
-            try
-            {
-                Application.UseWaitCursor = true;
-                cmd = new SqlCommand("USE [master]; BACKUP DATABASE [Project1DB] TO DISK = N'" + txtBackupPath.Text.Replace("'", "''") + "' WITH NOFORMAT, NOINIT, NAME = N'Project1DB-Full Database Backup', SKIP, NOREWIND, NOUNLOAD, STATS = 10;", General.conn);
-                General.conn.Open();
-                cmd.ExecuteNonQuery();
-                General.conn.Close();
-                Application.UseWaitCursor = false;
-                KryptonMessageBox.Show(string.Format("{0}", doneMsg), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception)
-            {
-                Application.UseWaitCursor = false;
-                KryptonMessageBox.Show(string.Format("{0}", failMsg), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            finally
-            {
-                General.conn.Close();
-            }
+            RunOnFile(txtBackupPath, "USE [master]; BACKUP DATABASE [Project1DB] TO DISK = N'{0}' WITH NOFORMAT, NOINIT, NAME = N'Project1DB-Full Database Backup', SKIP, NOREWIND, NOUNLOAD, STATS = 10;",
+                "Backup done", "Backup failed", "تم النسخ الاحتياطي بنجاح", "فشل النسخ الاحتياطي");
         }
 
         private void btnRestore_Click(object sender, EventArgs e)
         {
-            if (txtRestorePath.Text == string.Empty)
-            { txtRestorePath.Focus(); return; }
+            RunOnFile(txtRestorePath, "USE [master]; RESTORE DATABASE [Project1DB] FROM DISK = N'{0}' WITH REPLACE;",
+                "Restore done", "Restore failed", "تمت الاستعادة بنجاح", "فشلت الاستعادة");
+        }
+
+        // Runs the backup or restore statement on the file named in pathBox (its quotes doubled)
+        // and says in the current language whether it worked.
+        private void RunOnFile(TextBox pathBox, string sql, string doneEn, string failEn, string doneAr, string failAr)
+        {
+            if (pathBox.Text == string.Empty)
+            { pathBox.Focus(); return; }
             string doneMsg = "";
             string failMsg = "";
             if (General.Language == "en-US")
             {
-                doneMsg = "Restore done";
-                failMsg = "Restore failed";
+                doneMsg = doneEn;
+                failMsg = failEn;
             }
             if (General.Language == "ar-JO")
             {
-                doneMsg = "تمت الاستعادة بنجاح";
-                failMsg = "فشلت الاستعادة";
+                doneMsg = doneAr;
+                failMsg = failAr;
             }
             try
             {
                 Application.UseWaitCursor = true;
-                cmd = new SqlCommand("USE [master]; RESTORE DATABASE [Project1DB] FROM DISK = N'" + txtRestorePath.Text.Replace("'", "''") + "' WITH REPLACE;", General.conn);
+                cmd = new SqlCommand(string.Format(sql, pathBox.Text.Replace("'", "''")), General.conn);
                 General.conn.Open();
                 cmd.ExecuteNonQuery();
                 General.conn.Close();
