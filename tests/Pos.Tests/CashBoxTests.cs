@@ -79,8 +79,6 @@ namespace Pos.Tests
             OpenSession("cashier1", 100, since);
             Bill("cashier1", 45, 5, since.AddMinutes(10));
             Expense("cashier1", 12, since.AddMinutes(30));
-            // The report prints the logo; the test runs from its bin folder, so give its full path.
-            Db.Exec("Update AttachmentsTable Set Logo=@l", ("@l", Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Db.Script), "../Pos/logo.png"))));
             FrmMainBoard board = Ui.Run(() => Ui.MainBoard());
             Ui.Run(() => board.EnableMenuStrip = true);
             string[] before = Printer.Pdfs();

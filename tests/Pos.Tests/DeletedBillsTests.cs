@@ -100,9 +100,7 @@ namespace Pos.Tests
                 statement.Close();
             });
 
-            // The close-cash report's page counts it among the deleted bills (its logo path is
-            // relative to the program's folder, so it is made absolute for the test runner).
-            Db.Exec("Update AttachmentsTable Set Logo=@p", ("@p", Path.Combine(Path.GetDirectoryName(Db.Script), "../Pos/logo.png")));
+            // The close-cash report's page counts it among the deleted bills.
             Ui.Run(() =>
             {
                 using (var page = new Bitmap(400, 1000))
