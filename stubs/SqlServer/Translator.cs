@@ -47,7 +47,8 @@ static class Translator
             }
         if (t.Count == 0) { tr.Kind = StmtKind.Noop; return tr; }
         string first = t[0].Kind == Tk.Word ? t[0].Up : "";
-        string Str(int from) { for (int i = from; i < t.Count; i++) if (t[i].Kind == Tk.Str) return t[i].Text; return null; }
+        // The first string literal from there on, or the value of a parameter in its place (BACKUP ... TO DISK = @Path).
+        string Str(int from) { for (int i = from; i < t.Count; i++) if (t[i].Kind == Tk.Str) return t[i].Text; else if (t[i].Kind == Tk.Param && pars != null && pars.TryGetValue(t[i].Name, out var v)) return v as string; return null; }
         string Ident(int i) => i < t.Count ? t[i].Text : "";
 
         switch (first)

@@ -54,17 +54,17 @@ namespace Project2.Forms
 
         private void btnBackup_Click(object sender, EventArgs e)
         {
-            RunOnFile(txtBackupPath, "USE [master]; BACKUP DATABASE [Project1DB] TO DISK = N'{0}' WITH NOFORMAT, NOINIT, NAME = N'Project1DB-Full Database Backup', SKIP, NOREWIND, NOUNLOAD, STATS = 10;",
+            RunOnFile(txtBackupPath, "USE [master]; BACKUP DATABASE [Project1DB] TO DISK = @Path WITH NOFORMAT, NOINIT, NAME = N'Project1DB-Full Database Backup', SKIP, NOREWIND, NOUNLOAD, STATS = 10;",
                 "Backup done", "Backup failed", "تم النسخ الاحتياطي بنجاح", "فشل النسخ الاحتياطي");
         }
 
         private void btnRestore_Click(object sender, EventArgs e)
         {
-            RunOnFile(txtRestorePath, "USE [master]; RESTORE DATABASE [Project1DB] FROM DISK = N'{0}' WITH REPLACE;",
+            RunOnFile(txtRestorePath, "USE [master]; RESTORE DATABASE [Project1DB] FROM DISK = @Path WITH REPLACE;",
                 "Restore done", "Restore failed", "تمت الاستعادة بنجاح", "فشلت الاستعادة");
         }
 
-        // Runs the backup or restore statement on the file named in pathBox (its quotes doubled)
+        // Runs the backup or restore statement on the file named in pathBox (passed as @Path)
         // and says in the current language whether it worked.
         private void RunOnFile(TextBox pathBox, string sql, string doneEn, string failEn, string doneAr, string failAr)
         {
@@ -85,7 +85,8 @@ namespace Project2.Forms
             try
             {
                 Application.UseWaitCursor = true;
-                cmd = new SqlCommand(string.Format(sql, pathBox.Text.Replace("'", "''")), General.conn);
+                cmd = new SqlCommand(sql, General.conn);
+                cmd.Parameters.AddWithValue("@Path", pathBox.Text);
                 General.conn.Open();
                 cmd.ExecuteNonQuery();
                 General.conn.Close();
