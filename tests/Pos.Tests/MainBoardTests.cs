@@ -25,6 +25,18 @@ namespace Pos.Tests
             Ui.Run(() => board.Close());
         }
 
+        // The sale screen's Save Bill button, worded from the form's resources for the current
+        // language. Each Ui.Run starts from the test thread's culture, so the culture the board set
+        // on its start or switch is set again, as the program's one UI thread keeps it.
+        private static string SaveBillText(FrmMainBoard board)
+        {
+            return Ui.Run(() =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(General.Language);
+                using (var sales = new FrmSales(board)) return Ui.Field<KryptonButton>(sales, "btnSalesDone").Values.Text;
+            });
+        }
+
         [Fact]
         public void ArabicSwitchShowsArabicMenusAndIsKeptInTheSettings()
         {
@@ -45,9 +57,11 @@ namespace Pos.Tests
                 // The next start comes up in Arabic.
                 board = Ui.Run(() => Ui.MainBoard());
                 Assert.Equal("المبيعات", Menu(board, "toolStripMenuItem13"));
+                Assert.Equal("حفظ الفاتورة", SaveBillText(board));
                 Ui.Run(() => board.MdiChildren[0].Close());
                 Ui.Run(() => Ui.Call(board, "EnglishtoolStripMenuItem_Click_1"));
                 Assert.Equal("Sales", Menu(board, "toolStripMenuItem13"));
+                Assert.Equal("Save Bill", SaveBillText(board));
                 // Forms opened after the switch show inside the board.
                 FrmUsers users = Ui.Run(() => Ui.Open(board, new FrmUsers(board)));
                 Assert.True(Ui.Run(() => users.Visible && users.MdiParent == board));
