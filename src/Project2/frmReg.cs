@@ -435,14 +435,9 @@ namespace Project2
             // ===================
             if (Check1.CheckState == System.Windows.Forms.CheckState.Checked)
             {
-                // Each click always runs regsvr32 for all four components. A ticked box registers
-                // its component, and any other state, including Indeterminate, takes the "/u"
-                // branch and unregisters it.
+                // Each click runs regsvr32 for the ticked components only: a box left unticked
+                // leaves its component as it is.
                 Interaction.Shell("regsvr32 mscomctl.ocx", AppWinStyle.Hide);
-            }
-            else
-            {
-                Interaction.Shell("regsvr32 mscomctl.ocx /u", AppWinStyle.Hide);
             }
 
             // ===================
@@ -452,10 +447,6 @@ namespace Project2
             {
                 Interaction.Shell("regsvr32 mscomct2.ocx", AppWinStyle.Hide);
             }
-            else
-            {
-                Interaction.Shell("regsvr32 mscomct2.ocx /u", AppWinStyle.Hide);
-            }
 
             // ===================
             // comdlg32.ocx
@@ -463,10 +454,6 @@ namespace Project2
             if (Check3.CheckState == System.Windows.Forms.CheckState.Checked)
             {
                 Interaction.Shell("regsvr32 comdlg32.ocx", AppWinStyle.Hide);
-            }
-            else
-            {
-                Interaction.Shell("regsvr32 comdlg32.ocx /u", AppWinStyle.Hide);
             }
 
             // ===================
@@ -476,11 +463,7 @@ namespace Project2
             {
                 Interaction.Shell("regsvr32 scrrun.dll", AppWinStyle.Hide);
             }
-            else
-            {
-                Interaction.Shell("regsvr32 scrrun.dll /u", AppWinStyle.Hide);
-            }
-            // Shell is called without waiting, so the four regsvr32 processes run on their own and
+            // Shell is called without waiting, so the regsvr32 processes run on their own and
             // this message does not wait for any of them to finish. It shows the same text whether
             // the boxes were ticked or not.
             Interaction.MsgBox("The COM components have been installed.", MsgBoxStyle.OkOnly);

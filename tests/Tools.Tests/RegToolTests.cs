@@ -45,7 +45,7 @@ namespace Tools.Tests
         }
 
         [Fact]
-        public void RegisterRecordsExactlyTheTickedComponentsAndSaysSo()
+        public void RegisterAddsTheTickedComponentsLeavesTheUntickedOnesAndSaysSo()
         {
             var state = Path.Combine(Path.GetTempPath(), "regtool-" + Guid.NewGuid().ToString("N"), "registered");
             Directory.CreateDirectory(Path.GetDirectoryName(state));
@@ -72,7 +72,8 @@ namespace Tools.Tests
                 form.Close();
             });
             Assert.NotNull(shownBox);
-            var expected = new[] { "comdlg32.ocx", "mscomctl.ocx" };
+            // The unticked components registered before stay registered.
+            var expected = new[] { "comdlg32.ocx", "mscomct2.ocx", "mscomctl.ocx", "scrrun.dll" };
             var deadline = DateTime.Now.AddSeconds(15);
             string[] registered;
             do
