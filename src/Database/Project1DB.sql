@@ -10,7 +10,7 @@ CREATE TABLE [dbo].[licenseTable] (
 CREATE TABLE [dbo].[LoginTable] (
     [UserID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [UserName] nvarchar(50) NOT NULL UNIQUE,
-    [Password] nvarchar(50) NOT NULL,
+    [Password] nvarchar(100) NOT NULL,
     [Authoriz] nvarchar(50) NOT NULL
 )
 CREATE TABLE [dbo].[CasherTable] (
@@ -78,7 +78,8 @@ CREATE TABLE [dbo].[AttachmentsTable] (
 )
 GO
 INSERT INTO [dbo].[licenseTable] ([license]) VALUES (N'0')
-INSERT INTO [dbo].[LoginTable] ([UserName], [Password], [Authoriz]) VALUES (N'admin', N'admin', N'Admin')
+-- The first user admin / admin; LoginTable keeps a bcrypt hash of each password.
+INSERT INTO [dbo].[LoginTable] ([UserName], [Password], [Authoriz]) VALUES (N'admin', N'$2a$11$fXnfmt6h37rakUkwXwsdU.1c6EYgnjZKppkKH22cE214r0uqTAn5G', N'Admin')
 INSERT INTO [dbo].[CasherTable] ([CasherID], [UserName], [Background], [CashState], [CasherDate]) VALUES (1, N'admin', 0, 0, GETDATE())
 INSERT INTO [dbo].[CategoryListTable] ([CategoryName], [ShowCategory]) VALUES (N'Category 1', 1), (N'Category 2', 1), (N'Category 3', 1), (N'Category 4', 1), (N'Category 5', 1), (N'Category 6', 1), (N'Category 7', 1)
 INSERT INTO [dbo].[AttachmentsTable] ([ShopName], [PhoneNumber], [Logo]) VALUES (N'My Shop', N'790000000', N'src/Pos/logo.png')

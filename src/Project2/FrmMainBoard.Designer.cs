@@ -117,6 +117,9 @@ namespace Project2
 
 		private string macAddresses = "";
 
+		// The logged-in user's role, applied again when a language switch rebuilds the menus.
+		private string authorization;
+
 		private System.ComponentModel.IContainer components = null;
 
 		public bool EnableMenuStrip
@@ -189,6 +192,7 @@ namespace Project2
 
 		public void Authorization(string Auth)
 		{
+			this.authorization = Auth;
 			if (Auth == "User")
 			{
 				this.AttachmenttoolStripMenuItem5.Visible = false;
@@ -250,12 +254,14 @@ namespace Project2
 			Project2.Properties.Settings.Default.Save();
 			base.Controls.Clear();
 			base.IsMdiContainer = false;
+			this.components.Dispose();
 			this.InitializeComponent();
 			this.ChangeBackColor();
 			base.WindowState = System.Windows.Forms.FormWindowState.Normal;
 			base.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.LogouttoolStripMenuItem7.Text = "Logout (" + General.UsernName + ")";
 			this.themeToolStripMenuItem.Visible = false;
+			this.Authorization(this.authorization);
 		}
 
 		private void ArabictoolStripMenuItem4_Click(object sender, System.EventArgs e)
@@ -270,12 +276,14 @@ namespace Project2
 			Project2.Properties.Settings.Default.Save();
 			base.Controls.Clear();
 			base.IsMdiContainer = false;
+			this.components.Dispose();
 			this.InitializeComponent();
 			this.ChangeBackColor();
 			base.WindowState = System.Windows.Forms.FormWindowState.Normal;
 			base.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.LogouttoolStripMenuItem7.Text = "(" + General.UsernName + ")تسجيل خروج";
 			this.themeToolStripMenuItem.Visible = false;
+			this.Authorization(this.authorization);
 		}
 
 		private void AttachmenttoolStripMenuItem5_Click(object sender, System.EventArgs e)
@@ -353,7 +361,7 @@ namespace Project2
 						false.ToString(),
 						"',CasherDate=@CasherDate Where UserName =@UserName "
 					}), General.conn);
-					this.cmd.Parameters.AddWithValue("@CasherDate", System.DateTime.Now.ToString());
+					this.cmd.Parameters.AddWithValue("@CasherDate", System.DateTime.Now);
 					this.cmd.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
 					General.conn.Open();
 					this.cmd.ExecuteNonQuery();
@@ -362,8 +370,13 @@ namespace Project2
 					frmCash.ShowDialog();
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				KryptonMessageBox.Show(ex.Message);
+			}
+			finally
+			{
+				General.conn.Close();
 			}
 		}
 
@@ -471,6 +484,7 @@ namespace Project2
 			int num = 75;
 			int num2 = General.height;
 			e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Millimeter;
+			this.dtAttachments.Clear();
 			this.daAttachments = new SqlDataAdapter("Select * From AttachmentsTable", General.conn);
 			this.daAttachments.Fill(this.dtAttachments);
 			string filename = this.dtAttachments.Rows[0][2].ToString();
@@ -489,7 +503,7 @@ namespace Project2
 			System.DateTime dateTime = System.Convert.ToDateTime(this.dtCashDate.Rows[0][1]);
 			this.dtSalesDiscount.Clear();
 			this.daSalesDiscount = new SqlDataAdapter("SELECT TotalPrice,Discount,UserName,BillDate FROM BillSoldTable WHERE  BillDate >= @FromDate And UserName=@UserName", General.conn);
-			this.daSalesDiscount.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime.ToString());
+			this.daSalesDiscount.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime);
 			this.daSalesDiscount.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
 			this.daSalesDiscount.Fill(this.dtSalesDiscount);
 			double num4 = 0.0;
@@ -501,7 +515,7 @@ namespace Project2
 			}
 			this.dtExpense.Clear();
 			this.daExpense = new SqlDataAdapter("SELECT ExpensesAmount,ExpensesDate,UserName FROM ExpensesTable WHERE  ExpensesDate >= @FromDate And UserName=@UserName", General.conn);
-			this.daExpense.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime.ToString());
+			this.daExpense.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime);
 			this.daExpense.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
 			this.daExpense.Fill(this.dtExpense);
 			double num6 = 0.0;
@@ -512,9 +526,10 @@ namespace Project2
 			double num7 = 0.0;
 			double num8 = 0.0;
 			this.dtCasherDeletedBills.Clear();
-			this.daCasherDeletedBills = new SqlDataAdapter("select TotalPrice from BillDeletedHistory where ( BillDate >= @FromDate and BillDate <= @ToDate )", General.conn);
-			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime.ToString());
-			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@ToDate", System.DateTime.Now.ToString());
+			this.daCasherDeletedBills = new SqlDataAdapter("select TotalPrice from BillDeletedHistory where ( BillDate >= @FromDate and BillDate <= @ToDate and UserName=@UserName )", General.conn);
+			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
+			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime);
+			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@ToDate", System.DateTime.Now);
 			this.daCasherDeletedBills.Fill(this.dtCasherDeletedBills);
 			num7 = (double)this.dtCasherDeletedBills.Rows.Count;
 			for (int k = 0; k < this.dtCasherDeletedBills.Rows.Count; k++)

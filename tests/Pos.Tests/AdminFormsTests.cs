@@ -48,11 +48,11 @@ namespace Pos.Tests
                 Fill(form, "btnSave", ("txtOldPassword", "admin"), ("txtNewPassword", "n1"), ("txtConfirmPassword", "n2")));
             Assert.Equal(new[] { "The old password is wrong" },
                 Fill(form, "btnSave", ("txtOldPassword", "bad"), ("txtNewPassword", "n1"), ("txtConfirmPassword", "n1")));
-            Assert.Equal("admin", Password());
+            Assert.True(BCrypt.Net.BCrypt.Verify("admin", Password()));
 
             Assert.Equal(new[] { "Password changed successfully" },
                 Fill(form, "btnSave", ("txtOldPassword", "admin"), ("txtNewPassword", "n1"), ("txtConfirmPassword", "n1")));
-            Assert.Equal("n1", Password());
+            Assert.True(BCrypt.Net.BCrypt.Verify("n1", Password()));
             Ui.Run(() =>
             {
                 Assert.True(form.IsDisposed);

@@ -114,7 +114,7 @@ namespace Pos.Tests
         }
 
         [Fact]
-        public void AnsweringNoLeavesTheCashBoxAsItWas()
+        public void AnsweringNoOrAFailedReportLeavesTheCashBoxAsItWas()
         {
             Db.Reset();
             DateTime since = DateTime.Now.AddHours(-2);
@@ -125,6 +125,11 @@ namespace Pos.Tests
 
             var boxes = Ui.Answering(() => Ui.Click(board, "CloseCashboxtoolStripMenuItem17"), DialogResult.No);
             Assert.Equal(new[] { "Close The Cash ???" }, boxes);
+            // A report that cannot print (its logo is gone) is told, and the box stays open.
+            Db.Exec("Update AttachmentsTable Set Logo=N'/nonexistent/logo.png'");
+            boxes = Ui.Answering(() => Ui.Click(board, "CloseCashboxtoolStripMenuItem17"), DialogResult.Yes, DialogResult.OK);
+            Assert.Equal(2, boxes.Count);
+            Assert.Contains("logo.png", boxes[1]);
             var row = Db.Table("Select Background,CashState,CasherDate From CasherTable Where UserName='cashier1'").Rows[0];
             Assert.Equal(100.0, Convert.ToDouble(row[0]));
             Assert.True(Convert.ToBoolean(row[1]));

@@ -64,12 +64,14 @@ namespace Pos.Tests
             Assert.Equal(new[] { "Edited Successfully" }, boxes);
             Assert.Equal(new[] { "Fuel", "Shop Rent" }, Saved());
 
+            // Only the selected row goes, not another of the same name.
+            Add(f, "Fuel");
             Select(f, 0);
             Assert.Equal(new[] { "Delete This Item" }, Ui.Answering(() => Ui.Call(f, "deleteThisItemToolStripMenuItem_Click"), DialogResult.No));
-            Assert.Equal(2, Saved().Length);
+            Assert.Equal(3, Saved().Length);
             Ui.Answering(() => Ui.Call(f, "dataGridView_KeyDown", null, new KeyEventArgs(Keys.Delete)), DialogResult.Yes);
-            Assert.Equal(new[] { "Shop Rent" }, Saved());
-            Assert.Equal(new[] { "Shop Rent" }, Grid(f));
+            Assert.Equal(new[] { "Shop Rent", "Fuel" }, Saved());
+            Assert.Equal(new[] { "Shop Rent", "Fuel" }, Grid(f));
             Ui.Run(() => board.Close());
         }
 

@@ -53,7 +53,8 @@ namespace Pos.Tests
         public void AddEditAndDeleteAnItemOfTheChosenCategory()
         {
             Db.Reset();
-            Db.Exec("Insert Into ItemsTable (ItemName,ItemPrice,CategoryName) Values (N'Juice',1,N'Category 2')");
+            // An item of another category with the name the edit gives: edit and delete leave it.
+            Db.Exec("Insert Into ItemsTable (ItemName,ItemPrice,CategoryName) Values (N'Green Tea',1,N'Category 2')");
             FrmMainBoard board = Ui.Run(() => Ui.MainBoard());
             FrmAddItem f = Ui.Run(() => Ui.Open(board, new FrmAddItem(board)));
             Assert.Equal("Category 1", Ui.Run(() => Ui.Field<ComboBox>(f, "comboBox").Text));
@@ -73,7 +74,7 @@ namespace Pos.Tests
 
             Assert.Equal(new[] { "Delete this Item" }, Ui.Answering(() => Ui.Call(f, "deleteThisItemToolStripMenuItem_Click"), DialogResult.Yes));
             Assert.Empty(Grid(f));
-            Assert.Equal(new[] { "Juice" }, Db.Table("Select ItemName From ItemsTable").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+            Assert.Equal(new[] { "Green Tea|1|Category 2" }, Db.Table("Select ItemName, ItemPrice, CategoryName From ItemsTable").Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
             Ui.Run(() => board.Close());
         }
 

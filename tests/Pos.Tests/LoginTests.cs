@@ -110,12 +110,22 @@ namespace Pos.Tests
         public void MenusFollowTheRole(string role, string shown)
         {
             Db.Reset();
-            Db.Exec("Insert Into LoginTable (UserName,Password,Authoriz) Values (N'u1',N'p1',@Role)", ("@Role", role));
+            Db.Exec("Insert Into LoginTable (UserName,Password,Authoriz) Values (N'u1',@Password,@Role)", ("@Password", BCrypt.Net.BCrypt.HashPassword("p1")), ("@Role", role));
             FrmMainBoard board = Ui.Run(() => Ui.MainBoard());
             Assert.Empty(LogIn(board, "u1", "p1"));
             var items = new[] { "AttachmenttoolStripMenuItem5", "backupAndRestoreToolStripMenuItem", "AddUsertoolStripMenuItem9",
                 "StatementMenutoolStripMenuItem18", "categoryToolStripMenuItem", "ChangePasswordtoolStripMenuItem10", "toolStripMenuItem13" };
             Assert.Equal(shown, string.Concat(items.Select(i => Shown(board, i) ? "1" : "0")));
+            // A language switch rebuilds the menus for the same role.
+            try
+            {
+                Ui.Run(() => Ui.Call(board, "ArabictoolStripMenuItem4_Click"));
+                Assert.Equal(shown, string.Concat(items.Select(i => Shown(board, i) ? "1" : "0")));
+            }
+            finally
+            {
+                Ui.Language("en-US");
+            }
             Ui.Run(() => board.Close());
         }
 

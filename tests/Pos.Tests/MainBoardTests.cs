@@ -89,6 +89,14 @@ namespace Pos.Tests
             Assert.Equal(PaletteMode.Office2007Blue, Ui.Run(() => Ui.Field<KryptonButton>(theme, "btnSave").PaletteMode));
             Assert.Equal(PaletteMode.Office2007Blue, Ui.Run(() => Ui.Field<KryptonLabel>(theme, "kryptonLabel2").PaletteMode));
             Assert.Equal(PaletteMode.Office2007Silver, Ui.Run(() => Ui.Field<KryptonPanel>(theme, "kryptonPanel1").PaletteMode));
+            // The entries after the fifth apply theirs too.
+            Ui.Run(() =>
+            {
+                Ui.Field<KryptonComboBox>(theme, "ComboBoxControl").SelectedIndex = 5;
+                Ui.Field<KryptonComboBox>(theme, "ComboBoxBackground").SelectedIndex = 11;
+            });
+            Assert.Equal(PaletteMode.Office2007Black, Ui.Run(() => Ui.Field<KryptonButton>(theme, "btnSave").PaletteMode));
+            Assert.Equal(PaletteMode.SparklePurple, Ui.Run(() => Ui.Field<KryptonPanel>(theme, "kryptonPanel1").PaletteMode));
             Ui.Run(() => theme.Close());
             Assert.True(Ui.Run(() => board.EnableMenuStrip));
             Ui.Run(() => board.Close());

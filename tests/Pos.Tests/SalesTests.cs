@@ -87,5 +87,29 @@ namespace Pos.Tests
             Assert.Equal("102", Ui.Run(() => Ui.Field<KryptonLabel>(f, "lblBillNumber").Text));
             Ui.Run(() => { f.Close(); board.Close(); });
         }
+
+        [Fact]
+        public void DeletedRowsLeaveTheRestsTotalAndAHeaderDoubleClickDeletesNothing()
+        {
+            FrmSales f = Open(out FrmMainBoard board);
+            Ui.Run(() =>
+            {
+                Item(f, "Panel1", "Coffee").PerformClick();
+                Item(f, "Panel2", "Cake").PerformClick();
+                Ui.Field<KryptonNumericUpDown>(f, "numericUpDownDicount").Value = 1;
+                var grid = Ui.Field<DataGridView>(f, "dataGridView");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Ui.Call(f, "dataGridView_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+            });
+            // The discount goes back to 0, and a new one is taken from what is left.
+            Assert.Equal(new[] { "Cake|2.00|1|2.00" }, Bill(f));
+            Assert.Equal("2.00", Ui.Run(() => Ui.Field<KryptonLabel>(f, "lblResult").Text));
+            Ui.Run(() => Ui.Field<KryptonNumericUpDown>(f, "numericUpDownDicount").Value = 1);
+            Assert.Equal("1.00", Ui.Run(() => Ui.Field<KryptonLabel>(f, "lblResult").Text));
+
+            Ui.Run(() => Ui.Call(f, "dataGridView_CellDoubleClick", Ui.Field<DataGridView>(f, "dataGridView"), new DataGridViewCellEventArgs(0, -1)));
+            Assert.Single(Bill(f));
+            Ui.Run(() => { f.Close(); board.Close(); });
+        }
     }
 }

@@ -61,6 +61,12 @@ namespace Pos.Tests
             Assert.Equal("101:admin,102:sam = 29.00/1.00/0", Shown(f, 1));
             Search(f, () => Ui.Field<KryptonDateTimePicker>(f, "dateTimePickerFrom").Value = DateTime.Now.Date.AddDays(-1));
             Assert.Equal("101:admin,102:sam,101:admin = 79.00/1.00/0", Shown(f, 1));
+            // A day-first culture finds the same bills: the dates reach the server as dates.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try { Search(f, () => { }); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal("101:admin,102:sam,101:admin = 79.00/1.00/0", Shown(f, 1));
             Ui.Run(() => board.Close());
         }
 
@@ -71,7 +77,6 @@ namespace Pos.Tests
             Search(f, () => Ui.Field<KryptonComboBox>(f, "ComboBoxUserName").SelectedItem = "sam");
             Assert.Equal("102:sam = 20.00/0.00/0", Shown(f, 1));
             // Choosing another filter clears the one chosen before, and Clear empties them all.
-            Ui.Run(() => Ui.Click(f, "btnClear"));
             Search(f, () => Ui.Field<KryptonComboBox>(f, "ComboBoxCategory").SelectedItem = "Category 1");
             Assert.Equal("101:Tea,102:Tea = 9.00/0.00/6", Shown(f, 1));
             Ui.Run(() => Ui.Click(f, "btnClear"));

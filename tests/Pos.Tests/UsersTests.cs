@@ -44,7 +44,9 @@ namespace Pos.Tests
             FrmUsers f = Open(out FrmMainBoard board);
             Assert.Equal(new[] { "Added successfully" }, Add(f, "sam", "pw1", "User"));
             var row = Db.Table("Select UserID, Password, Authoriz From LoginTable Where UserName=N'sam'").Rows.Cast<System.Data.DataRow>().Single();
-            Assert.Equal("pw1", row[1]);
+            // Only a hash of the password is stored, and the grid does not show it.
+            Assert.True(BCrypt.Net.BCrypt.Verify("pw1", (string)row[1]));
+            Assert.False(Ui.Run(() => Ui.Field<DataGridView>(f, "dataGridView").Columns[2].Visible));
             Assert.Equal("User", row[2]);
             Assert.Equal("sam", Db.Scalar("Select UserName From CasherTable Where CasherID=@id", ("@id", row[0])));
 
@@ -67,8 +69,14 @@ namespace Pos.Tests
                 Ui.Click(f, "btnEdit");
             }, DialogResult.OK);
             Assert.Equal(new[] { "Edit successfully" }, boxes);
-            Assert.Equal("pw2|Admin", Db.Scalar("Select Password+N'|'+Authoriz From LoginTable Where UserName=N'samir'"));
+            Assert.Equal("Admin", Db.Scalar("Select Authoriz From LoginTable Where UserName=N'samir'"));
+            Assert.True(BCrypt.Net.BCrypt.Verify("pw2", (string)Db.Scalar("Select Password From LoginTable Where UserName=N'samir'")));
             Assert.Equal(1, Db.Scalar("Select Count(*) From CasherTable Where UserName=N'samir'"));
+
+            // An edit that leaves the password box as the row filled it keeps the password.
+            Select(f, "samir");
+            Ui.Answering(() => { Ui.Field<ComboBox>(f, "comboBox").Text = "User"; Ui.Click(f, "btnEdit"); }, DialogResult.OK);
+            Assert.True(BCrypt.Net.BCrypt.Verify("pw2", (string)Db.Scalar("Select Password From LoginTable Where UserName=N'samir'")));
             Ui.Run(() => board.Close());
         }
 

@@ -157,8 +157,8 @@ namespace Project2.Forms
 
         #region button Edit
         /// <summary>
-        /// The row to update is matched by its old name from the selected grid row, so every row
-        /// sharing that name is updated.
+        /// The row to update is matched by the id of the selected grid row, so an item of the same
+        /// name in another category is left as it is.
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
@@ -174,13 +174,12 @@ namespace Project2.Forms
                     numericUpDown.Focus();
                     return;
                 }
-                cmd = new SqlCommand("UPDATE ItemsTable SET ItemName=@ItemName,ItemPrice=@ItemPrice,CategoryName=@CategoryName WHERE ItemName=@OldItemName", General.conn);
+                cmd = new SqlCommand("UPDATE ItemsTable SET ItemName=@ItemName,ItemPrice=@ItemPrice,CategoryName=@CategoryName WHERE ItemId=@ItemId", General.conn);
                 cmd.Parameters.AddWithValue("@ItemName", txtItemName.Text);
                 cmd.Parameters.AddWithValue("@ItemPrice", numericUpDown.Value.ToString());
                 cmd.Parameters.AddWithValue("@CategoryName", comboBox.Text);
-                // A null cell becomes an empty string, so the update then matches only rows with
-                // an empty name.
-                cmd.Parameters.AddWithValue("@OldItemName", dataGridView.CurrentRow.Cells[1].Value?.ToString() ?? string.Empty);
+                // A null cell becomes an empty string, so the update then matches no row.
+                cmd.Parameters.AddWithValue("@ItemId", dataGridView.CurrentRow.Cells[0].Value?.ToString() ?? string.Empty);
                 cmd.CommandType = CommandType.Text;
                 General.conn.Open();
                 cmd.ExecuteNonQuery();
@@ -262,10 +261,10 @@ namespace Project2.Forms
                 if (KryptonMessageBox.Show($"{strz}", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
 
-                    // Deletes by name, so every item with the same name is removed, not only the
-                    // selected one.
-                    cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemName=@ItemName", General.conn);
-                    cmd.Parameters.AddWithValue("@ItemName", dataGridView.CurrentRow.Cells[1].Value?.ToString() ?? string.Empty);
+                    // Deletes by id, so only the selected item is removed, not others of the same
+                    // name.
+                    cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemId=@ItemId", General.conn);
+                    cmd.Parameters.AddWithValue("@ItemId", dataGridView.CurrentRow.Cells[0].Value?.ToString() ?? string.Empty);
                     cmd.CommandType = CommandType.Text;
                     General.conn.Open();
                     cmd.ExecuteNonQuery();
@@ -276,6 +275,11 @@ namespace Project2.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                General.conn.Close();
             }
         }
         /// <summary>
@@ -299,8 +303,8 @@ namespace Project2.Forms
                   if (KryptonMessageBox.Show($"{strz}", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                   {
 
-                    cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemName=@ItemName", General.conn);
-                    cmd.Parameters.AddWithValue("@ItemName", dataGridView.CurrentRow.Cells[1].Value?.ToString() ?? string.Empty);
+                    cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemId=@ItemId", General.conn);
+                    cmd.Parameters.AddWithValue("@ItemId", dataGridView.CurrentRow.Cells[0].Value?.ToString() ?? string.Empty);
                     cmd.CommandType = CommandType.Text;
                     General.conn.Open();
                     cmd.ExecuteNonQuery();
@@ -312,6 +316,11 @@ namespace Project2.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                General.conn.Close();
             }
         }
 
@@ -371,8 +380,8 @@ namespace Project2.Forms
                 if (KryptonMessageBox.Show($"{strz}", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
 
-                    cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemName=@ItemName", General.conn);
-                    cmd.Parameters.AddWithValue("@ItemName", dataGridView.CurrentRow.Cells[1].Value?.ToString() ?? string.Empty);
+                    cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemId=@ItemId", General.conn);
+                    cmd.Parameters.AddWithValue("@ItemId", dataGridView.CurrentRow.Cells[0].Value?.ToString() ?? string.Empty);
                     cmd.CommandType = CommandType.Text;
                     General.conn.Open();
                     cmd.ExecuteNonQuery();
@@ -383,6 +392,11 @@ namespace Project2.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                General.conn.Close();
             }
         }
 
@@ -415,12 +429,13 @@ namespace Project2.Forms
             table = (DataTable)dataGridView.DataSource;
             dataGridView.DataSource = table;
             int index = dataGridView.SelectedCells[0].OwningRow.Index;
-            // Builds the replacement row from the grid cells. Column 0 is parsed as int and column
-            // 2 as double, so those cells must hold numeric text.
+            // Builds the replacement row from the grid cells, its category included. Column 0 is
+            // parsed as int and column 2 as double, so those cells must hold numeric text.
             System.Data.DataRow dataRow = table.NewRow();
             dataRow[0] = int.Parse(dataGridView.Rows[index].Cells[0].Value.ToString());
             dataRow[1] = dataGridView.Rows[index].Cells[1].Value.ToString();
             dataRow[2] = double.Parse(dataGridView.Rows[index].Cells[2].Value.ToString());
+            dataRow[3] = dataGridView.Rows[index].Cells[3].Value.ToString();
             if (index > 0)
             {
                 table.Rows.RemoveAt(index);
@@ -452,6 +467,7 @@ namespace Project2.Forms
             dataRow[0] = int.Parse(dataGridView.Rows[index].Cells[0].Value.ToString());
             dataRow[1] = dataGridView.Rows[index].Cells[1].Value.ToString();
             dataRow[2] = double.Parse(dataGridView.Rows[index].Cells[2].Value.ToString());
+            dataRow[3] = dataGridView.Rows[index].Cells[3].Value.ToString();
             if (index < dataGridView.Rows.Count - 1)
             {
                 table.Rows.RemoveAt(index);
@@ -465,7 +481,8 @@ namespace Project2.Forms
         /// <summary>
         /// Saves the on-screen order by inserting a fresh copy of every grid row in grid order,
         /// then deleting the old rows by their ItemId. The new rows therefore get new ids in
-        /// display order. Every copy takes the category from the combo box, not from the row.
+        /// display order. Every copy takes the category from the combo box, not from the row. One
+        /// transaction holds them all, so a failure leaves the table as it was.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -478,15 +495,15 @@ namespace Project2.Forms
 
             try
             {
+                General.conn.Open();
+                SqlTransaction transaction = General.conn.BeginTransaction();
                 for (int i = 0; i < dataGridView.Rows.Count; i++)
                 {
-                    cmd = new SqlCommand("Insert Into ItemsTable (ItemName,ItemPrice,CategoryName) Values (@ItemName,@ItemPrice,@CategoryName)", General.conn);
+                    cmd = new SqlCommand("Insert Into ItemsTable (ItemName,ItemPrice,CategoryName) Values (@ItemName,@ItemPrice,@CategoryName)", General.conn, transaction);
                     cmd.Parameters.AddWithValue("@ItemName", dataGridView.Rows[i].Cells[1].Value.ToString());
                     cmd.Parameters.AddWithValue("@ItemPrice", Convert.ToDouble(dataGridView.Rows[i].Cells[2].Value).ToString());
                     cmd.Parameters.AddWithValue("@CategoryName", comboBox.Text);
-                    General.conn.Open();
                     cmd.ExecuteNonQuery();
-                    General.conn.Close();
                 }
 
                 // The grid still holds the old ids here because it is rebound only after this
@@ -494,13 +511,13 @@ namespace Project2.Forms
                 // copied.
                 for (int i = 0; i < dataGridView.Rows.Count; i++)
                 {
-                    cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemId=@ItemId", General.conn);
+                    cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemId=@ItemId", General.conn, transaction);
                     cmd.Parameters.AddWithValue("@ItemId", dataGridView.Rows[i].Cells[0].Value?.ToString() ?? string.Empty);
                     cmd.CommandType = CommandType.Text;
-                    General.conn.Open();
                     cmd.ExecuteNonQuery();
-                    General.conn.Close();
                 }
+                transaction.Commit();
+                General.conn.Close();
 
                 comboBox_SelectedIndexChanged(sender, e);
                 string g = "";
@@ -518,7 +535,12 @@ namespace Project2.Forms
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                // Closing rolls back a transaction that was not committed.
+                General.conn.Close();
             }
         }
 

@@ -57,7 +57,7 @@ namespace Project2.Forms
                 cmd = new SqlCommand("Update CasherTable Set Background=@Background, CashState=@CashState, CasherDate=@CasherDate Where UserName =@UserName", General.conn);
                 cmd.Parameters.AddWithValue("@Background", Convert.ToDouble(txtBackground.Text));
                 cmd.Parameters.AddWithValue("@CashState", true);
-                cmd.Parameters.AddWithValue("@CasherDate", DateTime.Now.ToString());
+                cmd.Parameters.AddWithValue("@CasherDate", DateTime.Now);
                 cmd.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
                 General.conn.Open();
                 cmd.ExecuteNonQuery();

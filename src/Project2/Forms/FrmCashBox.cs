@@ -60,7 +60,7 @@ namespace Project2.Forms
 
                 dtSalesDiscount.Clear();
                 daSalesDiscount = new SqlDataAdapter("SELECT TotalPrice,Discount FROM BillSoldTable WHERE  BillDate >= @FromDate And UserName=@UserName", General.conn);
-                daSalesDiscount.SelectCommand.Parameters.AddWithValue("@FromDate", casherDate.ToString());
+                daSalesDiscount.SelectCommand.Parameters.AddWithValue("@FromDate", casherDate);
                 daSalesDiscount.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
                 daSalesDiscount.Fill(dtSalesDiscount);
                 double sales = 0.0;
@@ -73,7 +73,7 @@ namespace Project2.Forms
 
                 dtExpense.Clear();
                 daExpense = new SqlDataAdapter("SELECT ExpensesAmount FROM ExpensesTable WHERE  ExpensesDate >= @FromDate And UserName=@UserName", General.conn);
-                daExpense.SelectCommand.Parameters.AddWithValue("@FromDate", casherDate.ToString());
+                daExpense.SelectCommand.Parameters.AddWithValue("@FromDate", casherDate);
                 daExpense.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
                 daExpense.Fill(dtExpense);
                 double expenses = 0.0;

@@ -65,13 +65,19 @@ namespace Project2.Forms
             int rows = 0;
             try
             {
-                // Only the logged-in user's row, and only when the old password is right.
-                cmd = new SqlCommand("Update LoginTable Set Password=@NewPassword Where UserName=@UserName And Password=@OldPassword", General.conn);
-                cmd.Parameters.AddWithValue("@NewPassword", txtNewPassword.Text);
+                // Only the logged-in user's row, and only when the old password matches its stored
+                // bcrypt hash; the new password is stored as a hash too.
+                cmd = new SqlCommand("Select Password From LoginTable Where UserName=@UserName", General.conn);
                 cmd.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
-                cmd.Parameters.AddWithValue("@OldPassword", txtOldPassword.Text);
                 General.conn.Open();
-                rows = cmd.ExecuteNonQuery();
+                string stored = Convert.ToString(cmd.ExecuteScalar());
+                if (stored != string.Empty && BCrypt.Net.BCrypt.Verify(txtOldPassword.Text, stored))
+                {
+                    cmd = new SqlCommand("Update LoginTable Set Password=@NewPassword Where UserName=@UserName", General.conn);
+                    cmd.Parameters.AddWithValue("@NewPassword", BCrypt.Net.BCrypt.HashPassword(txtNewPassword.Text));
+                    cmd.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
+                    rows = cmd.ExecuteNonQuery();
+                }
                 General.conn.Close();
             }
             catch (Exception)

@@ -48,7 +48,7 @@ namespace Project2.Forms
 
                 this.dtDailyBills.Clear();
                 this.daDailyBills = new SqlDataAdapter("select * from BillSoldTable where CONVERT(date ,BillDate)=@BillDate", General.conn);
-                this.daDailyBills.SelectCommand.Parameters.AddWithValue("@BillDate", DateTime.Now.Date.ToString("MM/dd/yyyy"));
+                this.daDailyBills.SelectCommand.Parameters.AddWithValue("@BillDate", DateTime.Now.Date);
                 this.daDailyBills.Fill(this.dtDailyBills);
                 this.dataGridView.DataSource = this.dtDailyBills;
 
@@ -124,11 +124,11 @@ namespace Project2.Forms
                     cmd.Parameters.AddWithValue("@BillNumber", row.Cells[0].Value.ToString());
                     cmd.Parameters.AddWithValue("@UserName", row.Cells[1].Value.ToString());
                     cmd.Parameters.AddWithValue("@TotalPrice", row.Cells[2].Value.ToString());
-                    cmd.Parameters.AddWithValue("@BillDate", row.Cells[3].Value.ToString());
+                    cmd.Parameters.AddWithValue("@BillDate", row.Cells[3].Value);
                     cmd.Parameters.AddWithValue("@Discount", row.Cells[4].Value.ToString());
                     cmd.Parameters.AddWithValue("@BillSoldID", billSoldID);
                     cmd.Parameters.AddWithValue("@DeletedBy", General.UsernName ?? string.Empty);
-                    cmd.Parameters.AddWithValue("@DeletedDate", DateTime.Now.ToString());
+                    cmd.Parameters.AddWithValue("@DeletedDate", DateTime.Now);
                     cmd.ExecuteNonQuery();
 
                     cmd = new SqlCommand("Delete From BillItemsDetailsTable Where BillSoldID=@BillSoldID", General.conn);

@@ -27,8 +27,9 @@ namespace Project2.Forms
                 }
 
             }
-            catch (Exception )
-            {   
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -208,10 +209,9 @@ namespace Project2.Forms
                 {
                     if (ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show(msg, "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                     {
-                        // Rows are matched by name, not code, so every row sharing that name is
-                        // deleted.
-                        cmd = new System.Data.SqlClient.SqlCommand("Delete From ExpensesItemTable Where ExpensesItem=@item", General.conn);
-                        cmd.Parameters.AddWithValue("@item", dataGridView.CurrentRow.Cells[0].Value.ToString());
+                        // Rows are matched by code, as in edit, so only the selected row is deleted.
+                        cmd = new System.Data.SqlClient.SqlCommand("Delete From ExpensesItemTable Where ExpensesID=@id", General.conn);
+                        cmd.Parameters.AddWithValue("@id", dataGridView.CurrentRow.Cells[1].Value.ToString());
                         General.conn.Open();
                         cmd.ExecuteNonQuery();
                         General.conn.Close();
@@ -220,9 +220,10 @@ namespace Project2.Forms
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Failures, including an empty grid, are dropped without a message.
+                // Failures, including an empty grid, show their message.
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -244,8 +245,8 @@ namespace Project2.Forms
             {
                 if (ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show(msg, "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    cmd = new System.Data.SqlClient.SqlCommand("Delete From ExpensesItemTable Where ExpensesItem=@item", General.conn);
-                    cmd.Parameters.AddWithValue("@item", dataGridView.CurrentRow.Cells[0].Value.ToString());
+                    cmd = new System.Data.SqlClient.SqlCommand("Delete From ExpensesItemTable Where ExpensesID=@id", General.conn);
+                    cmd.Parameters.AddWithValue("@id", dataGridView.CurrentRow.Cells[1].Value.ToString());
                     General.conn.Open();
                     cmd.ExecuteNonQuery();
                     General.conn.Close();
@@ -254,8 +255,9 @@ namespace Project2.Forms
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -282,8 +284,8 @@ namespace Project2.Forms
                 // A double-click on any cell starts the same confirmed delete as the Delete key.
                 if (ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show(msg, "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    cmd = new System.Data.SqlClient.SqlCommand("Delete From ExpensesItemTable Where ExpensesItem=@item", General.conn);
-                    cmd.Parameters.AddWithValue("@item", dataGridView.CurrentRow.Cells[0].Value.ToString());
+                    cmd = new System.Data.SqlClient.SqlCommand("Delete From ExpensesItemTable Where ExpensesID=@id", General.conn);
+                    cmd.Parameters.AddWithValue("@id", dataGridView.CurrentRow.Cells[1].Value.ToString());
                     General.conn.Open();
                     cmd.ExecuteNonQuery();
                     General.conn.Close();
@@ -292,8 +294,9 @@ namespace Project2.Forms
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally

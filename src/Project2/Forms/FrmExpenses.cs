@@ -80,7 +80,7 @@ namespace Project2.Forms
                 cmd = new SqlCommand("Insert Into ExpensesTable (ExpensesItem,ExpensesAmount,ExpensesDate,UserName) Values (@ExpensesItem,@ExpensesAmount,@ExpensesDate,@UserName)", General.conn);
                 cmd.Parameters.AddWithValue("@ExpensesItem", comboBox.Text);
                 cmd.Parameters.AddWithValue("@ExpensesAmount", Convert.ToDouble(txtAmount.Text));
-                cmd.Parameters.AddWithValue("@ExpensesDate", DateTime.Now.ToString());
+                cmd.Parameters.AddWithValue("@ExpensesDate", DateTime.Now);
                 cmd.Parameters.AddWithValue("@UserName", General.UsernName ?? string.Empty);
                 General.conn.Open();
                 cmd.ExecuteNonQuery();

@@ -52,10 +52,12 @@ namespace Project2.Forms
             try
             {
                 dt.Clear();
-                da = new SqlDataAdapter("Select UserName,Authoriz From LoginTable Where UserName=@UserName And Password=@Password", General.conn);
+                // The password is checked against the stored bcrypt hash of the user's row.
+                da = new SqlDataAdapter("Select UserName,Authoriz,Password From LoginTable Where UserName=@UserName", General.conn);
                 da.SelectCommand.Parameters.AddWithValue("@UserName", txtUserName.Text);
-                da.SelectCommand.Parameters.AddWithValue("@Password", txtPassword.Text);
                 da.Fill(dt);
+                if (dt.Rows.Count > 0 && !BCrypt.Net.BCrypt.Verify(txtPassword.Text, dt.Rows[0][2].ToString()))
+                    dt.Clear();
             }
             catch (Exception)
             {

@@ -68,8 +68,8 @@ namespace Project2.Forms
                 // number. For example, with 101 and 102 saved today, the label shows 103.
                 da = new SqlDataAdapter("SELECT BillNumber FROM BillSoldTable WHERE  CONVERT(date ,BillDate)=@BillDate Order by BillNumber ASC ", General.conn);
                 // Only the calendar date is compared, so numbering restarts every day. The date is
-                // passed as an MM/dd/yyyy string and SQL Server converts it.
-                da.SelectCommand.Parameters.AddWithValue("@BillDate", dateNow.Date.ToString("MM/dd/yyyy"));
+                // passed as a date, whatever the client's or the server's date format.
+                da.SelectCommand.Parameters.AddWithValue("@BillDate", dateNow.Date);
                 da.Fill(dt);
 
                 if (dt.Rows.Count == 0)
@@ -520,8 +520,8 @@ namespace Project2.Forms
 
 
                 // The columns are created on the first item click and worded by General.Language.
-                // Any other language adds no columns, the cell writes below throw, and the empty
-                // catch block drops the click.
+                // Any other language adds no columns, the cell writes below throw, and the catch
+                // block shows the error.
                 if (dataGridView.Columns.Count == 0 && General.Language == "en-US")
                 {
                     dataGridView.Columns.Add("ItemDetails", "Item Details");
@@ -592,6 +592,7 @@ namespace Project2.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -741,11 +742,19 @@ namespace Project2.Forms
                 // constructor: the day's highest number plus one, or 101 when there is none.
                 Application.UseWaitCursor = true;
 
+                // The connection is opened once, and one transaction holds the number lookup, the
+                // header and every line: the day's bills stay locked until the bill is saved, so
+                // another station waits for its number, and a failure saves nothing. Fill leaves
+                // an already open connection open, and the finally block closes it, which rolls
+                // back a transaction that was not committed.
+                General.conn.Open();
+                SqlTransaction transaction = General.conn.BeginTransaction();
                 SqlDataAdapter da;
                 DataTable dt = new DataTable();
                 DateTime dateNow = DateTime.Now;
-                da = new SqlDataAdapter("SELECT BillNumber FROM BillSoldTable WHERE  CONVERT(date ,BillDate)=@BillDate Order by BillNumber ASC  ", General.conn);
-                da.SelectCommand.Parameters.AddWithValue("@BillDate", dateNow.Date.ToString("MM/dd/yyyy"));
+                da = new SqlDataAdapter("SELECT BillNumber FROM BillSoldTable WITH (UPDLOCK, HOLDLOCK) WHERE  CONVERT(date ,BillDate)=@BillDate Order by BillNumber ASC  ", General.conn);
+                da.SelectCommand.Transaction = transaction;
+                da.SelectCommand.Parameters.AddWithValue("@BillDate", dateNow.Date);
                 da.Fill(dt);
 
                 if (dt.Rows.Count == 0)
@@ -758,24 +767,22 @@ namespace Project2.Forms
                     lastBillnumber = BillLastID + 1;
                 }
 
-                cmd = new SqlCommand("Insert Into BillSoldTable (BillNumber,UserName,TotalPrice,BillDate,Discount) Values (@BillNumber,@UserName,@TotalPrice,@BillDate,@Discount)", General.conn);
+                cmd = new SqlCommand("Insert Into BillSoldTable (BillNumber,UserName,TotalPrice,BillDate,Discount) Values (@BillNumber,@UserName,@TotalPrice,@BillDate,@Discount)", General.conn, transaction);
                 cmd.Parameters.AddWithValue("@BillNumber", lastBillnumber.ToString());
                 cmd.Parameters.AddWithValue("@UserName", General.UsernName ?? string.Empty);
                 cmd.Parameters.AddWithValue("@TotalPrice", resultFinal.ToString());
-                cmd.Parameters.AddWithValue("@BillDate", DateTime.Now.ToString());
+                cmd.Parameters.AddWithValue("@BillDate", DateTime.Now);
                 cmd.Parameters.AddWithValue("@Discount", numericUpDownDicount.Value.ToString());
-                // The connection is opened once so that the insert, the id lookup and every line
-                // insert run on the same open connection. SqlDataAdapter.Fill leaves an already
-                // open connection open, and the finally block closes it.
-                General.conn.Open();
                 cmd.ExecuteNonQuery();
 
 
 
                 dtBillID.Clear();
-                // Takes the highest BillSoldID as the id of the header just inserted. Every detail
-                // row below is linked to this id.
-                daBillId = new SqlDataAdapter("SELECT BillSoldID from BillSoldTable where [BillSoldID] = ALL (SELECT MAX([BillSoldID]) from BillSoldTable)", General.conn);
+                // Takes the identity this connection just inserted as the id of the header, not
+                // the highest id, which may be another station's. Every detail row below is linked
+                // to this id.
+                daBillId = new SqlDataAdapter("SELECT @@IDENTITY AS BillSoldID", General.conn);
+                daBillId.SelectCommand.Transaction = transaction;
                 daBillId.Fill(dtBillID);
                 // BillLastId is kept in a field because printDocument_PrintPage prints it as the
                 // bill ID.
@@ -787,25 +794,26 @@ namespace Project2.Forms
                     // current item and not one left over from an earlier line.
                     dtItemCategory.Clear();
                     daItemCateogry = new SqlDataAdapter("Select CategoryName From ItemsTable Where ItemName=@ItemName", General.conn);
+                    daItemCateogry.SelectCommand.Transaction = transaction;
                     daItemCateogry.SelectCommand.Parameters.AddWithValue("@ItemName", dataGridView.Rows[i].Cells[0].Value.ToString());
                     daItemCateogry.Fill(dtItemCategory);
 
                     cmd = new SqlCommand("Insert Into BillItemsDetailsTable (BillNumber,ItemName,ItemPrice,Qunatity,BillDate,UserName,BillSoldID,CategoryName) " +
-                        "Values (@BillNumber,@ItemName,@ItemPrice,@Qunatity,@BillDate,@UserName,@BillSoldID,@CategoryName)", General.conn);
+                        "Values (@BillNumber,@ItemName,@ItemPrice,@Qunatity,@BillDate,@UserName,@BillSoldID,@CategoryName)", General.conn, transaction);
                     cmd.Parameters.AddWithValue("@BillNumber", lastBillnumber.ToString());
                     cmd.Parameters.AddWithValue("@ItemName", dataGridView.Rows[i].Cells[0].Value.ToString());
                     cmd.Parameters.AddWithValue("@ItemPrice", dataGridView.Rows[i].Cells[1].Value.ToString());
                     cmd.Parameters.AddWithValue("@Qunatity", dataGridView.Rows[i].Cells[2].Value.ToString());
-                    cmd.Parameters.AddWithValue("@BillDate", DateTime.Now.ToString());
+                    cmd.Parameters.AddWithValue("@BillDate", DateTime.Now);
                     cmd.Parameters.AddWithValue("@UserName", General.UsernName ?? string.Empty);
                     cmd.Parameters.AddWithValue("@BillSoldID", Convert.ToInt32(dtBillID.Rows[0][0].ToString()).ToString());
-                    // If no ItemsTable row has this ItemName, Rows[0] throws. The header and any
-                    // earlier lines stay saved, the catch block shows the message, and the grid is
-                    // not cleared.
+                    // If no ItemsTable row has this ItemName, Rows[0] throws. Nothing of the bill is
+                    // saved, the catch block shows the message, and the grid is not cleared.
                     cmd.Parameters.AddWithValue("@CategoryName", dtItemCategory.Rows[0][0].ToString());
                     cmd.ExecuteNonQuery();
                 }
 
+                transaction.Commit();
                 General.conn.Close();
                 // This is set before printing because the receipt prints lblBillNumber minus one,
                 // which is the number just saved. For example, after saving 104 the label shows
@@ -845,15 +853,16 @@ namespace Project2.Forms
                 e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Millimeter;
 
 
-                // dtAttachments is filled again on every print without being cleared, and only row
-                // 0 is read. Column 2 is the logo file path, and columns 0 and 1 are printed as a
-                // label and a number.
+                // dtAttachments is cleared and filled again on every print, and only row 0 is
+                // read. Column 2 is the logo file path, and columns 0 and 1 are printed as a label
+                // and a number.
+                dtAttachments.Clear();
                 daAttachments = new SqlDataAdapter("Select * From AttachmentsTable", General.conn);
                 daAttachments.Fill(dtAttachments);
                 string path = dtAttachments.Rows[0][2].ToString();
 
-                // A missing or unreadable logo file throws here, the catch block returns, and the
-                // page prints blank.
+                // A missing or unreadable logo file throws here, the catch block shows the error,
+                // and the page prints blank.
                 using (System.IO.FileStream ms = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     // ... and let us draw this image to the graphics surface of the page in a given size (in millimeters)
@@ -934,6 +943,7 @@ namespace Project2.Forms
             }
             catch(Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
 
@@ -997,14 +1007,14 @@ namespace Project2.Forms
 
         private void btnExpanses_Click(object sender, EventArgs e)
         {
-            FrmExpenses exp = new FrmExpenses();
-            exp.ShowDialog();
+            using (FrmExpenses exp = new FrmExpenses())
+                exp.ShowDialog();
         }
 
         private void btnCashBox_Click(object sender, EventArgs e)
         {
-            FrmCashBox exp = new FrmCashBox();
-            exp.ShowDialog();
+            using (FrmCashBox exp = new FrmCashBox())
+                exp.ShowDialog();
         }
 
         /// <summary>
@@ -1068,8 +1078,9 @@ namespace Project2.Forms
                 {
                     if (dataGridView.Rows.Count > 0)
                     {
-                        // Removes the selected row and rebuilds lblResult from the remaining Total
-                        // cells.
+                        // Removes the selected row and rebuilds Billresult and lblResult from the
+                        // remaining Total cells; as when an item is added, the discount goes back
+                        // to 0.
                         dataGridView.Rows.RemoveAt(dataGridView.CurrentRow.Cells[0].RowIndex);
 
                         double result = 0;
@@ -1078,6 +1089,8 @@ namespace Project2.Forms
                             result += Convert.ToDouble(dataGridView.Rows[i].Cells[3].Value);
                         }
 
+                        Billresult = result;
+                        numericUpDownDicount.Value = 0;
                         lblResult.Text = string.Format("{0:N2}", result);
                     }
                 }
@@ -1169,9 +1182,10 @@ namespace Project2.Forms
         {
             try
             {
-                if (dataGridView.Rows.Count > 0)
+                if (dataGridView.Rows.Count > 0 && e.RowIndex >= 0)
                 {
-                    // Double-clicking a row removes it in the same way as the Delete key.
+                    // Double-clicking a row, not a header, removes it in the same way as the
+                    // Delete key.
                     dataGridView.Rows.RemoveAt(dataGridView.CurrentRow.Cells[0].RowIndex);
 
                     double result = 0;
@@ -1180,6 +1194,8 @@ namespace Project2.Forms
                         result += Convert.ToDouble(dataGridView.Rows[i].Cells[3].Value);
                     }
 
+                    Billresult = result;
+                    numericUpDownDicount.Value = 0;
                     lblResult.Text = string.Format("{0:N2}", result);
                 }
             }

@@ -38,7 +38,7 @@ namespace Project2.Forms
         }
 
         /// <summary>
-        /// Dates are passed as local-format strings, as in FrmStatements. The columns are named so
+        /// Dates are passed as dates, as in FrmStatements. The columns are named so
         /// the grid reads them by index: item, amount, date, user; the total sums the amounts.
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
@@ -52,8 +52,8 @@ namespace Project2.Forms
 
                 this.dtExpenses.Clear();
                 this.daExpenses = new SqlDataAdapter("select ExpensesItem,ExpensesAmount,ExpensesDate,UserName from ExpensesTable where ( ExpensesDate >= @DateFrom and ExpensesDate <= @DateTo )", General.conn);
-                this.daExpenses.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value.ToString());
-                this.daExpenses.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value.ToString());
+                this.daExpenses.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value);
+                this.daExpenses.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value);
                 this.daExpenses.Fill(this.dtExpenses);
                 this.dataGridView.DataSource = this.dtExpenses;
 

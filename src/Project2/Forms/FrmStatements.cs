@@ -83,9 +83,9 @@ namespace Project2.Forms
                 e.Graphics.PageUnit = GraphicsUnit.Millimeter;
 
 
-                // AttachmentsTable is read on every page and appended to the same dtAttachments,
-                // so rows accumulate; only row 0 is used, column 2 as the logo file path and
-                // columns 0 and 1 for the contact line.
+                // AttachmentsTable is read afresh on every page; only row 0 is used, column 2 as
+                // the logo file path and columns 0 and 1 for the contact line.
+                dtAttachments.Clear();
                 daAttachments = new SqlDataAdapter("Select * From AttachmentsTable", General.conn);
                 daAttachments.Fill(dtAttachments);
                 string imgPath = dtAttachments.Rows[0][2].ToString();
@@ -164,9 +164,9 @@ namespace Project2.Forms
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-               
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -202,11 +202,11 @@ namespace Project2.Forms
 
                     this.dtDailyBills.Clear();
                     this.daDailyBills = new SqlDataAdapter("select * from BillSoldTable where ( BillDate >= @DateFrom and BillDate <= @DateTo )", General.conn);
-                    // Dates are passed as local-format strings, so SQL Server must parse them
-                    // under its own language setting. The To value keeps its time of day, so bills
+                    // Dates are passed as dates, so neither the client's culture nor the server's
+                    // date order can misread them. The To value keeps its time of day, so bills
                     // after that time on the end date are left out.
-                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value.ToString());
-                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value.ToString());
+                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value);
+                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value);
 
                     this.daDailyBills.Fill(this.dtDailyBills);
                     this.dataGridView.DataSource = this.dtDailyBills;
@@ -264,8 +264,8 @@ namespace Project2.Forms
 
                     this.dtDailyBills.Clear();
                     this.daDailyBills = new SqlDataAdapter("select * from BillSoldTable where ( BillDate >= @DateFrom and BillDate <= @DateTo and UserName = @UserName)", General.conn);
-                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value.ToString());
-                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value.ToString());
+                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value);
+                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value);
                     this.daDailyBills.SelectCommand.Parameters.AddWithValue("@UserName", ComboBoxUserName.Text);
 
                     this.daDailyBills.Fill(this.dtDailyBills);
@@ -321,8 +321,8 @@ namespace Project2.Forms
 
                     this.dtItemByCategory.Clear();
                     this.daItemByCategory = new SqlDataAdapter("select * from BillItemsDetailsTable where ( BillDate >= @DateFrom and BillDate <= @DateTo and CategoryName = @CategoryName)", General.conn);
-                    this.daItemByCategory.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value.ToString());
-                    this.daItemByCategory.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value.ToString());
+                    this.daItemByCategory.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value);
+                    this.daItemByCategory.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value);
                     this.daItemByCategory.SelectCommand.Parameters.AddWithValue("@CategoryName", this.ComboBoxCategory.Text);
 
                     this.daItemByCategory.Fill(this.dtItemByCategory);
@@ -378,8 +378,8 @@ namespace Project2.Forms
 
                     this.dtItemByItem.Clear();
                     this.daItemByItem = new SqlDataAdapter("select * from BillItemsDetailsTable where ( BillDate >= @DateFrom and BillDate <= @DateTo and ItemName = @ItemName)", General.conn);
-                    this.daItemByItem.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value.ToString());
-                    this.daItemByItem.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value.ToString());
+                    this.daItemByItem.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value);
+                    this.daItemByItem.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value);
                     this.daItemByItem.SelectCommand.Parameters.AddWithValue("@ItemName", this.ComboBoxItem.Text);
 
                     this.daItemByItem.Fill(this.dtItemByItem);
@@ -426,9 +426,9 @@ namespace Project2.Forms
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-               
+                MessageBox.Show(ex.Message);
             }
 
            
@@ -468,8 +468,8 @@ namespace Project2.Forms
 
         /// <summary>
         /// This is the summary report for the current search. It reprints the on-screen label
-        /// totals instead of querying again, so it reflects the last search run, not the current
-        /// picker values.
+        /// totals, which btnPrint_Click searches again for first, so they match the picker values
+        /// printed beside them.
         /// </summary>
         private void printDocumentCategoryAndItem_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -482,6 +482,7 @@ namespace Project2.Forms
 
 
 
+                dtAttachments.Clear();
                 daAttachments = new SqlDataAdapter("Select * From AttachmentsTable", General.conn);
                 daAttachments.Fill(dtAttachments);
                 string imgPath = dtAttachments.Rows[0][2].ToString();
@@ -546,6 +547,7 @@ namespace Project2.Forms
         /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            btnSearch_Click(sender, e);
             if (
                 this.ComboBoxCategory.SelectedIndex != -1 || (this.ComboBoxItem.SelectedIndex != -1 && this.dataGridView.Rows.Count != 0)
                )
@@ -560,11 +562,12 @@ namespace Project2.Forms
 
         /// <summary>
         /// Choosing one filter clears the others, which keeps btnSearch's single-criterion branches
-        /// reachable. Setting SelectedIndex to -1 raises the other handlers in turn, but those only
-        /// clear again.
+        /// reachable. Setting SelectedIndex to -1 raises the other handlers in turn; a combo that
+        /// is cleared clears nothing, so the filter just chosen stays.
         /// </summary>
         private void ComboBoxUserName_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.ComboBoxUserName.SelectedIndex == -1) return;
             this.ComboBoxCategory.SelectedIndex = -1;
             this.ComboBoxItem.SelectedIndex = -1;
             this.txtSearchBillID.Text = string.Empty;
@@ -572,6 +575,7 @@ namespace Project2.Forms
 
         private void ComboBoxCategory_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.ComboBoxCategory.SelectedIndex == -1) return;
             this.ComboBoxUserName.SelectedIndex = -1;
             this.ComboBoxItem.SelectedIndex = -1;
             this.txtSearchBillID.Text = string.Empty;
@@ -579,6 +583,7 @@ namespace Project2.Forms
 
         private void ComboBoxItem_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.ComboBoxItem.SelectedIndex == -1) return;
             this.ComboBoxUserName.SelectedIndex = -1;
             this.ComboBoxCategory.SelectedIndex = -1;
             this.txtSearchBillID.Text = string.Empty;
@@ -641,16 +646,16 @@ namespace Project2.Forms
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
 
         /// <summary>
         /// Every keystroke reruns the search. Clearing the box falls back to today's bill list, and
-        /// setting the combos to -1 here fires their handlers, which clear this text box again.
+        /// setting the combos to -1 here fires their handlers, which leave this text box as it is.
         /// </summary>
         private void txtSearchBillID_TextChanged(object sender, EventArgs e)
         {
@@ -669,11 +674,12 @@ namespace Project2.Forms
 
                     this.dtSearchId.Clear();
                     dataGridView.DataSource = null;
+                    this.lblTotalPrice.Text = "0";
+                    this.lblTotalDiscount.Text = "0";
+                    this.lblQuantity.Text = "0";
 
-                    // Any non-digit is rejected by dropping the last character. Setting Text
-                    // re-enters this handler with the shorter value, and a pasted string with an
-                    // earlier non-digit is trimmed one character per pass, each time showing the
-                    // message again.
+                    // Any non-digit is rejected by dropping every non-digit, with one message.
+                    // Setting Text re-enters this handler with the digits alone.
                     if (Regex.IsMatch(this.txtSearchBillID.Text, "[^0-9]"))
                     {
                         string Content = "";
@@ -689,7 +695,7 @@ namespace Project2.Forms
 
 
                         KryptonMessageBox.Show(Content, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        this.txtSearchBillID.Text = this.txtSearchBillID.Text.Remove(this.txtSearchBillID.Text.Length - 1);
+                        this.txtSearchBillID.Text = Regex.Replace(this.txtSearchBillID.Text, "[^0-9]", "");
 
                         return;
                     }
@@ -711,7 +717,7 @@ namespace Project2.Forms
                     dataGridView.Columns[5].HeaderText = "الترميز";
 
                     // When no bill matches, CurrentRow is null, this throws and the catch leaves
-                    // the label at its previous value.
+                    // the labels at 0.
                     lblTotalPrice.Text = String.Format("{0:N2}", dataGridView.CurrentRow.Cells[2].Value);
 
 
@@ -746,8 +752,8 @@ namespace Project2.Forms
 
                     this.dtDailyBills.Clear();
                     this.daDailyBills = new SqlDataAdapter("select * from BillSoldTable where ( BillDate >= @DateFrom and BillDate <= @DateTo )", General.conn);
-                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value.ToString());
-                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value.ToString());
+                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value);
+                    this.daDailyBills.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value);
 
                     this.daDailyBills.Fill(this.dtDailyBills);
                     this.dataGridView.DataSource = this.dtDailyBills;

@@ -39,7 +39,7 @@ namespace Project2.Forms
         }
 
         /// <summary>
-        /// Dates are passed as local-format strings, as in FrmStatements. The count is the number of
+        /// Dates are passed as dates, as in FrmStatements. The count is the number of
         /// deleted bills and the total sums their TotalPrice, the two figures the close-cash report
         /// prints for deleted bills.
         /// </summary>
@@ -55,8 +55,8 @@ namespace Project2.Forms
 
                 this.dtDeletedBills.Clear();
                 this.daDeletedBills = new SqlDataAdapter("select * from BillDeletedHistory where ( BillDate >= @DateFrom and BillDate <= @DateTo )", General.conn);
-                this.daDeletedBills.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value.ToString());
-                this.daDeletedBills.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value.ToString());
+                this.daDeletedBills.SelectCommand.Parameters.AddWithValue("@DateFrom", this.dateTimePickerFrom.Value);
+                this.daDeletedBills.SelectCommand.Parameters.AddWithValue("@DateTo", this.dateTimePickerTo.Value);
                 this.daDeletedBills.Fill(this.dtDeletedBills);
                 this.dataGridView.DataSource = this.dtDeletedBills;
 

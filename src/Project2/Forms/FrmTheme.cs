@@ -24,6 +24,9 @@ namespace Project2.Forms
 		private FrmMainBoard mainForm;
 		private IContainer components;
 
+		// The palettes of list entries 5 to 11, in the lists' order.
+		private static readonly PaletteMode[] MorePalettes = { PaletteMode.Office2007Black, PaletteMode.Office2010Blue, PaletteMode.Office2010Silver, PaletteMode.Office2010Black, PaletteMode.SparkleBlue, PaletteMode.SparkleOrange, PaletteMode.SparklePurple };
+
 		public FrmTheme(Form callingForm)
 		{
 			this.mainForm = (callingForm as FrmMainBoard);
@@ -44,8 +47,8 @@ namespace Project2.Forms
 		private void ComboBoxControl_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The index follows the item order given in InitializeComponent, so reordering the
-			// items changes which palette each entry applies. Only indices 0 to 4 are mapped, and
-			// any other choice leaves the current palettes as they are.
+			// items changes which palette each entry applies. Indices 5 to 11 take MorePalettes, and
+			// no choice (-1) leaves the current palettes as they are.
 			switch (this.ComboBoxControl.SelectedIndex)
 			{
 			case 0:
@@ -88,6 +91,14 @@ namespace Project2.Forms
 				this.ComboBoxBackground.PaletteMode = PaletteMode.Office2007Silver;
 				this.ComboBoxControl.PaletteMode = PaletteMode.Office2007Silver;
 				return;
+			case 5: case 6: case 7: case 8: case 9: case 10: case 11:
+				this.btnClose.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
+				this.btnSave.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
+				this.kryptonLabel1.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
+				this.kryptonLabel2.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
+				this.ComboBoxBackground.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
+				this.ComboBoxControl.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
+				return;
 			default:
 				return;
 			}
@@ -113,6 +124,9 @@ namespace Project2.Forms
 				return;
 			case 4:
 				this.kryptonPanel1.PaletteMode = PaletteMode.Office2007Silver;
+				return;
+			case 5: case 6: case 7: case 8: case 9: case 10: case 11:
+				this.kryptonPanel1.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxBackground.SelectedIndex - 5];
 				return;
 			default:
 				return;

@@ -31,6 +31,7 @@ namespace Project2.Forms
             da = new SqlDataAdapter("Select * From LoginTable ORDER BY UserID ASC", General.conn);
             da.Fill(dt);
             dataGridView.DataSource = dt;
+            this.dataGridView.Columns[2].Visible = false;
             if (General.Language == "ar-JO")
             {
                 this.dataGridView.Columns[0].HeaderText = "الترميز";
@@ -72,7 +73,7 @@ namespace Project2.Forms
                 ////////////////ادخال معلومات المستخدم + آخر ايدي للمستخدم/////////////////
                 cmd = new SqlCommand("INSERT INTO LoginTable (UserName,Password,Authoriz) VALUES (@UserName,@Password,@Authoriz)", General.conn);
                 cmd.Parameters.AddWithValue("@UserName", txtUserName.Text);
-                cmd.Parameters.AddWithValue("@Password", txtPassword.Text);
+                cmd.Parameters.AddWithValue("@Password", BCrypt.Net.BCrypt.HashPassword(txtPassword.Text));
                 cmd.Parameters.AddWithValue("@Authoriz", comboBox.Text);
                 cmd.CommandType = CommandType.Text;
                 General.conn.Open();
@@ -84,8 +85,9 @@ namespace Project2.Forms
                 daLastUserID = new SqlDataAdapter("select IDENT_CURRENT ('LoginTable') As UserID", General.conn);
                 daLastUserID.Fill(dtLastUserId);
 
-                cmdCasher = new SqlCommand("Insert Into CasherTable (UserName,Background,CasherDate,CashState,CasherID) Values (@UserName,'" + 0.ToString() + "','" + DateTime.Now.ToString() + "','" + false.ToString() + "','" + Convert.ToInt32(dtLastUserId.Rows[0][0]).ToString() + "')", General.conn);
+                cmdCasher = new SqlCommand("Insert Into CasherTable (UserName,Background,CasherDate,CashState,CasherID) Values (@UserName,'" + 0.ToString() + "',@CasherDate,'" + false.ToString() + "','" + Convert.ToInt32(dtLastUserId.Rows[0][0]).ToString() + "')", General.conn);
                 cmdCasher.Parameters.AddWithValue("@UserName", txtUserName.Text);
+                cmdCasher.Parameters.AddWithValue("@CasherDate", DateTime.Now);
                 General.conn.Open();
                 cmdCasher.ExecuteNonQuery();
                 General.conn.Close();
@@ -133,7 +135,8 @@ namespace Project2.Forms
                 }
                 cmd = new SqlCommand("Update LoginTable SET UserName=@UserName,Password=@Password,Authoriz=@Authoriz WHERE UserID = @UserID", General.conn);
                 cmd.Parameters.AddWithValue("@UserName", txtUserName.Text);
-                cmd.Parameters.AddWithValue("@Password", txtPassword.Text);
+                // The box holds the stored hash until a new password is typed: only a new one is hashed.
+                cmd.Parameters.AddWithValue("@Password", txtPassword.Text == Convert.ToString(dataGridView.CurrentRow.Cells[2].Value) ? txtPassword.Text : BCrypt.Net.BCrypt.HashPassword(txtPassword.Text));
                 cmd.Parameters.AddWithValue("@Authoriz", comboBox.Text);
                 cmd.Parameters.AddWithValue("@UserID", Convert.ToString(dataGridView.CurrentRow.Cells[0].Value));
 
@@ -217,7 +220,7 @@ namespace Project2.Forms
                 SyncData();
             }
 
-            catch (Exception es) { }
+            catch (Exception es) { MessageBox.Show(es.Message); }
         }
 
         private void dataGridView_KeyDown(object sender, KeyEventArgs e)
@@ -236,16 +239,27 @@ namespace Project2.Forms
             {
                 if (KryptonMessageBox.Show(string.Format("{0}", msg), "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    cmd = new SqlCommand("Delete From LoginTable Where UserID = @UserID", General.conn);
-                    cmd.Parameters.AddWithValue("@UserID", Convert.ToString(dataGridView.CurrentRow.Cells[0].Value));
-                    cmdCasher = new SqlCommand("Delete From CasherTable Where CasherID = @CasherID", General.conn);
-                    cmdCasher.Parameters.AddWithValue("@CasherID", Convert.ToString(dataGridView.CurrentRow.Cells[0].Value));
-                    General.conn.Open();
-                    cmd.ExecuteNonQuery();
-                    cmdCasher.ExecuteNonQuery();
-                    General.conn.Close();
-                    viewData();
-                    SyncData();
+                    try
+                    {
+                        cmd = new SqlCommand("Delete From LoginTable Where UserID = @UserID", General.conn);
+                        cmd.Parameters.AddWithValue("@UserID", Convert.ToString(dataGridView.CurrentRow.Cells[0].Value));
+                        cmdCasher = new SqlCommand("Delete From CasherTable Where CasherID = @CasherID", General.conn);
+                        cmdCasher.Parameters.AddWithValue("@CasherID", Convert.ToString(dataGridView.CurrentRow.Cells[0].Value));
+                        General.conn.Open();
+                        cmd.ExecuteNonQuery();
+                        cmdCasher.ExecuteNonQuery();
+                        General.conn.Close();
+                        viewData();
+                        SyncData();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
+                    finally
+                    {
+                        General.conn.Close();
+                    }
                 }
             }
         }
@@ -303,7 +317,8 @@ namespace Project2.Forms
                     SyncData();
                 }
             }
-            catch (Exception es) { }
+            catch (Exception es) { MessageBox.Show(es.Message); }
+            finally { General.conn.Close(); }
         }
 
         private void dataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -335,8 +350,9 @@ namespace Project2.Forms
                     SyncData();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
