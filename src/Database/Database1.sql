@@ -23,9 +23,10 @@ GO
 CREATE TABLE [dbo].[users] (
     [Id]       INT           IDENTITY (1, 1) NOT NULL PRIMARY KEY,
     [username] NVARCHAR (50) NULL,
-    [password] NVARCHAR (50) NULL
+    [password] NVARCHAR (100) NULL
 );
 GO
--- The first log-in (Login/login): nothing in the application adds users.
-INSERT INTO [dbo].[users] ([username], [password]) VALUES (N'admin', N'admin');
+-- The first log-in (Login/login), admin / admin, the password as its bcrypt hash (userclass.verifylogin
+-- checks it): nothing in the application adds users.
+INSERT INTO [dbo].[users] ([username], [password]) VALUES (N'admin', N'$2a$11$6g6YhTaa5Z6B.waYGyTNF.aLjh8Mm5Dhc5nQQdI4.5qW4kQ6nNdsK');
 GO

@@ -7,13 +7,13 @@ GO
 CREATE TABLE [dbo].[Admins] (
     [Id]       INT           IDENTITY (1, 1) NOT NULL PRIMARY KEY,
     [Username] NVARCHAR (50) NULL,
-    [Password] NVARCHAR (50) NULL
+    [Password] NVARCHAR (100) NULL
 );
 GO
 CREATE TABLE [dbo].[Users] (
     [Id]       INT           IDENTITY (1, 1) NOT NULL PRIMARY KEY,
     [Username] NVARCHAR (50) NULL,
-    [Password] NVARCHAR (50) NULL
+    [Password] NVARCHAR (100) NULL
 );
 GO
 CREATE TABLE [dbo].[Orders] (

@@ -21,6 +21,7 @@ namespace Web.Tests
         [Fact]
         public void MembersAddedAreListedUpdatedAndDeleted()
         {
+            site.SignIn();
             site.Post("/member/addcustomer", "name", "Ann", "phnno", "0501", "address", "Oak St 1", "email", "ann@x.org");
             var index = site.Post("/member/addcustomer", "name", "Bob", "phnno", "0502", "address", "Elm St 2", "email", "bob@x.org");
             Assert.Equal("/member", index.Path);
@@ -32,9 +33,17 @@ namespace Web.Tests
             index = site.Post("/member/Updateconfirm", "Id", form["Id"], "name", "Anna", "phnno", "0599", "address", form["address"], "email", form["email"]);
             Assert.Contains("<td>Anna</td><td>0599</td><td>Oak St 1</td>", index.Html);
 
-            index = site.Get("/member/Delete/" + IdOf(index, "Bob"));
+            index = site.Post("/member/Delete/" + IdOf(index, "Bob"));
             Assert.DoesNotContain("Bob", index.Html);
             Assert.Contains("<td>Anna</td>", index.Html);
+        }
+
+        [Fact]
+        public void AnAnonymousDeleteLinkDeletesNoMember()
+        {
+            var index = site.Post("/member/addcustomer", "name", "Eve", "phnno", "0505", "address", "Hill Rd 5", "email", "eve@x.org");
+            site.Get("/member/Delete/" + IdOf(index, "Eve"));
+            Assert.Contains("<td>Eve</td>", site.Get("/member/Index").Html);
         }
 
         [Fact]

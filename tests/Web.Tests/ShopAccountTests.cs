@@ -20,6 +20,8 @@ namespace Web.Tests
             Assert.Equal("/", site.Post("/Categories/logup", "Username", "sara", "Password", "pw1").Path);
             Assert.Contains("action=\"/Categories/login\"", site.Get("/Categories/Signin").Html);
             Assert.Equal("/", site.Post("/Categories/login", "Username", "sara", "Password", "pw1").Path);
+            Assert.NotEqual("pw1", WebSite.Value("Database3", "SELECT Password FROM Users WHERE Username = 'sara'"));
+            Assert.Equal("/Admin/login", site.Get("/Admin/Index").Path);
         }
 
         [Fact]
@@ -48,17 +50,28 @@ namespace Web.Tests
         [Fact]
         public void AdminSignsUpAndSignsInToTheAdminHome()
         {
+            site.SignIn();
             Assert.Contains("action=\"/Admin/signup\"", site.Get("/Admin/logup").Html);
             site.Post("/Admin/signup", "Username", "boss", "Password", "pw2");
-            Assert.Contains("action=\"/Admin/signin\"", site.Get("/Admin/login").Html);
-            var page = site.Post("/Admin/signin", "Username", "boss", "Password", "pw2");
+            Assert.NotEqual("pw2", WebSite.Value("Database3", "SELECT Password FROM Admins WHERE Username = 'boss'"));
+            var boss = new WebSite();
+            Assert.Contains("action=\"/Admin/signin\"", boss.Get("/Admin/login").Html);
+            var page = boss.Post("/Admin/signin", "Username", "boss", "Password", "pw2");
             Assert.Equal("/Admin", page.Path);
             Assert.Contains("href=\"/Admin/homeupdate\"", page.Html);
         }
 
         [Fact]
+        public void AnAnonymousAdminSignUpCreatesNoAdmin()
+        {
+            Assert.Equal("/Admin/login", site.Post("/Admin/signup", "Username", "boss", "Password", "pw2").Path);
+            Assert.Equal("/Admin/Signerror", site.Post("/Admin/signin", "Username", "boss", "Password", "pw2").Path);
+        }
+
+        [Fact]
         public void AdminSignInWithAWrongPairShowsTheErrorPageAndWithAnEmptyFieldItsMessage()
         {
+            site.SignIn();
             site.Post("/Admin/signup", "Username", "boss", "Password", "pw2");
             Assert.Equal("/Admin/Signerror", site.Post("/Admin/signin", "Username", "boss", "Password", "bad").Path);
 

@@ -14,6 +14,7 @@ namespace Web.Tests
         {
             foreach (var table in new[] { "Orders", "WomenFancies", "KisdsCasuals", "MenCasuals", "KidsFormals" })
                 WebSite.Sql("Database3", "DELETE FROM " + table);
+            site.SignIn();
         }
 
         // The product's id, read from its Add-to-cart link in its category list.
@@ -45,7 +46,7 @@ namespace Web.Tests
             Assert.Contains("<td>Jeans</td><td>40</td>", cart);
             Assert.Contains("<td>Bow tie</td><td>15</td>", cart);
             Assert.Contains("href=\"/Cart/GenBill\"", cart);
-            // the bill sums every ordered item (a cart left over from an earlier visit included)
+            // the bill sums every item of this visitor's cart
             int sum = Regex.Matches(cart, @"<td>[^<]*</td><td>(\d+)</td>").Cast<Match>().Sum(m => int.Parse(m.Groups[1].Value));
             Assert.Contains("<b id=\"sum\">" + sum + "</b>", site.Get("/Cart/GenBill").Html);
 
@@ -59,6 +60,28 @@ namespace Web.Tests
                 Assert.Contains("Bow tie,", order);
             }
             Assert.DoesNotContain("Jeans", site.Get("/Cart/CheckOut").Html);
+        }
+
+        [Fact]
+        public void EachVisitorChecksOutOnlyTheirOwnCart()
+        {
+            site.Post("/Admin/menCasual", "Name", "Jeans", "Price", "40");
+            site.Post("/Admin/kidsFormal", "Name", "Bow tie", "Price", "15");
+            var other = new WebSite();
+            site.Get("/Cart/AddtoCartMenCasual?pid=" + IdOf(site.Get("/Product/MenCasual"), "Jeans"));
+            other.Get("/Cart/AddtoCartKidsFormal?pid=" + IdOf(other.Get("/Product/KidsFormal"), "Bow tie"));
+            Assert.DoesNotContain("Bow tie", site.Get("/Cart/CheckOut").Html);
+            Assert.DoesNotContain("Jeans", other.Get("/Cart/CheckOut").Html);
+        }
+
+        [Fact]
+        public void OpeningTheCheckoutTwiceBillsTheCartOnce()
+        {
+            site.Post("/Admin/menCasual", "Name", "Jeans", "Price", "40");
+            site.Get("/Cart/AddtoCartMenCasual?pid=" + IdOf(site.Get("/Product/MenCasual"), "Jeans"));
+            site.Get("/Cart/CheckOut");
+            site.Get("/Cart/CheckOut");
+            Assert.Contains("<b id=\"sum\">40</b>", site.Get("/Cart/GenBill").Html);
         }
 
         [Theory]
@@ -80,6 +103,13 @@ namespace Web.Tests
             Assert.Equal("/Admin/" + category + "del", page.Path);
             Assert.DoesNotContain("Scarf", page.Html);
             Assert.DoesNotContain("scarf", site.Get("/Product/" + productList).Html);
+        }
+
+        [Fact]
+        public void AnAnonymousProductAddStoresNothingAndLandsOnTheAdminLogin()
+        {
+            Assert.Equal("/Admin/login", new WebSite().Post("/Admin/menCasual", "Name", "Jeans", "Price", "40").Path);
+            Assert.Equal("", IdOf(site.Get("/Product/MenCasual"), "Jeans"));
         }
     }
 }

@@ -7,6 +7,8 @@
 //   p = site.Post("/member/addcustomer", "name", "Ann", "phnno", "1");   // form fields as name, value, ...
 //   Dictionary<string, string> f = p.Fields();                // <input>/<textarea> of the page: name -> value
 //   WebSite.Sql("Database1", "DELETE FROM Members");          // resets data in a web database (Database1, Database3)
+//   site.SignIn();                                            // the first log-in admin/admin: opens the admin and member changes
+//   WebSite.Value("Database3", "SELECT Password FROM Admins"); // the first value a query reads
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -62,6 +64,11 @@ namespace Web.Tests
             return Read(client.PostAsync(path, new FormUrlEncodedContent(form)).Result);
         }
 
+        public Page SignIn()
+        {
+            return Post("/Login/verifylogin", "username", "admin", "password", "admin");
+        }
+
         static Page Read(HttpResponseMessage r)
         {
             return new Page { Status = (int)r.StatusCode, Path = r.RequestMessage.RequestUri.AbsolutePath, Html = r.Content.ReadAsStringAsync().Result };
@@ -73,6 +80,15 @@ namespace Web.Tests
             {
                 c.Open();
                 return new SqlCommand(statement, c).ExecuteNonQuery();
+            }
+        }
+
+        public static object Value(string database, string query)
+        {
+            using (var c = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=" + database + ";User ID=sa;Password=sa;Encrypt=False"))
+            {
+                c.Open();
+                return new SqlCommand(query, c).ExecuteScalar();
             }
         }
     }

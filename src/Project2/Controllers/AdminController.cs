@@ -15,6 +15,13 @@ namespace project2.Controllers
             obj = i;
             prod = p;
         }
+        // Every action but the sign-in pages needs an admin signed in (Admin/signin or Login/verifylogin).
+        protected override void OnActionExecuting(ActionExecutingContext c)
+        {
+            string a = c.ActionDescriptor.ActionName;
+            if (Session["username"] == null && a != "login" && a != "signin" && a != "Signerror")
+                c.Result = RedirectToAction("login", "Admin");
+        }
         // GET: Admin
         public ActionResult Index()
         {
@@ -97,12 +104,13 @@ namespace project2.Controllers
             }
             if (u1.Username != null && u1.Password != null)
             {
-                List<Admin> b = obj.verify();
+                List<Admin> b = obj.verify(u1.Username);
                 foreach (Admin a in b)
                 {
-                    if (a.Username == u1.Username && a.Password == u1.Password)
+                    if (a.Username == u1.Username && BCrypt.Net.BCrypt.Verify(u1.Password, a.Password))
                     {
                         f = true;
+                        Session["username"] = a.Username;
                         return RedirectToAction("Index", "Admin");
                     }
                 }

@@ -8,17 +8,19 @@ namespace project2.Controllers
 {
     public class CartController : Controller
     {
-        static List<WomenCasual> listwc = new List<WomenCasual>();
-        static List<WomenFancy> listwf = new List<WomenFancy>();
-        static List<WomenFormal> listwfo = new List<WomenFormal>();
-        static List<MenCasual> listmc = new List<MenCasual>();
-        static List<MenFancy> listmf = new List<MenFancy>();
-        static List<MenFormal> listmfo = new List<MenFormal>();
-        static List<KisdsCasual> listkc = new List<KisdsCasual>();
-        static List<KidsFancy> listkf = new List<KidsFancy>();
-        static List<KidsFormal> listkfo = new List<KidsFormal>();
-        static Database1Entities3 db = new Database1Entities3();
-        static List<Order> listo = new List<Order>();
+        // Each visitor's cart: every list lives in the visitor's ASP.NET session under its own name.
+        List<T> Cart<T>(string name) { return (List<T>)(Session[name] ?? (Session[name] = new List<T>())); }
+        List<WomenCasual> listwc { get { return Cart<WomenCasual>("listwc"); } set { Session["listwc"] = value; } }
+        List<WomenFancy> listwf { get { return Cart<WomenFancy>("listwf"); } set { Session["listwf"] = value; } }
+        List<WomenFormal> listwfo { get { return Cart<WomenFormal>("listwfo"); } set { Session["listwfo"] = value; } }
+        List<MenCasual> listmc { get { return Cart<MenCasual>("listmc"); } set { Session["listmc"] = value; } }
+        List<MenFancy> listmf { get { return Cart<MenFancy>("listmf"); } set { Session["listmf"] = value; } }
+        List<MenFormal> listmfo { get { return Cart<MenFormal>("listmfo"); } set { Session["listmfo"] = value; } }
+        List<KisdsCasual> listkc { get { return Cart<KisdsCasual>("listkc"); } set { Session["listkc"] = value; } }
+        List<KidsFancy> listkf { get { return Cart<KidsFancy>("listkf"); } set { Session["listkf"] = value; } }
+        List<KidsFormal> listkfo { get { return Cart<KidsFormal>("listkfo"); } set { Session["listkfo"] = value; } }
+        Database1Entities3 db = new Database1Entities3();
+        List<Order> listo { get { return Cart<Order>("listo"); } set { Session["listo"] = value; } }
         IUserRepository userObj;
         IOrderRepository orderObj;
         public CartController(IOrderRepository o, IUserRepository u)
@@ -138,6 +140,7 @@ namespace project2.Controllers
         public ActionResult CheckOut()
         {
             this.Session["abc"] = null;
+            listo = new List<Order>();
             Order k;
             foreach (MenCasual k1 in listmc)
             {
@@ -233,6 +236,11 @@ namespace project2.Controllers
             listo = new List<Order>();
            ViewBag.sum = sum;
              return View(sum);
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -32,10 +32,10 @@ namespace project2.Controllers
                 List<User> l = obj.userList();
                 foreach (User u in l)
                 {
-                    if (u.Username == u1.Username && u.Password == u1.Password)
+                    if (u.Username == u1.Username && BCrypt.Net.BCrypt.Verify(u1.Password, u.Password))
                     {
                         flag = true;
-                        
+                        Session["customer"] = u.Username;
 
                         return RedirectToAction("Index", "Home");
                     }

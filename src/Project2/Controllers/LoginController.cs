@@ -21,7 +21,7 @@ namespace project2.Controllers
             bool i = iuser.verifylogin(u);
             if(i)
             {
-                Session["username"] = "u.username";
+                Session["username"] = u.username;
                 return RedirectToAction("Index","Admin");
             }
             else

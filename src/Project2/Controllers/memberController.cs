@@ -32,13 +32,17 @@ namespace project2.Controllers
             return View(m);
 
         }
+        [HttpPost]
         public ActionResult Updateconfirm(Member m)
         {
+            if (Session["username"] == null) return RedirectToAction("login", "Login");
             imember.updateconfirm(m);
             return RedirectToAction("Index");
         }
+        [HttpPost]
         public ActionResult Delete(int id)
         {
+            if (Session["username"] == null) return RedirectToAction("login", "Login");
             imember.delete(id);
             return RedirectToAction("Index");
         }
@@ -54,11 +58,16 @@ namespace project2.Controllers
                     flag = true;
                 }
                
-            }catch (Exception e)
+            }catch (InvalidOperationException e)
             {
 
             }
             return Json(flag, JsonRequestBehavior.AllowGet);
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) cx.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -18,5 +18,10 @@ namespace project2.Controllers
         {
             return View();
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) cx.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

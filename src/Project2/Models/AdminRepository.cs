@@ -14,17 +14,18 @@ namespace project2.Models
             using (Database1Entities3 e = new Database1Entities3())
             {
 
+                u.Password = BCrypt.Net.BCrypt.HashPassword(u.Password);
                 e.Admins.Add(u);
                 e.SaveChanges();
             }
         }
 
-        public List<Admin> verify()
+        public List<Admin> verify(string username)
         {
 
             using (Database1Entities3 e = new Database1Entities3())
             {
-                List<Admin> l = e.Admins.Select(x => x).ToList();
+                List<Admin> l = e.Admins.Where(x => x.Username == username).ToList();
                 return l;
             }
         }

@@ -2,12 +2,12 @@ using System.Collections.Generic;
 namespace project2.Models{
 
     /// <summary>
-    /// Admin contract: verify takes no arguments and returns a list of Admin.
+    /// Admin contract: verify returns the stored admins with the given user name.
     /// </summary>
     public interface IadminRepository{
 
         void save(Admin u);
-        List<Admin> verify(); 
+        List<Admin> verify(string username); 
     }
 
 }

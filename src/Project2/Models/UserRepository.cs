@@ -13,6 +13,7 @@ namespace project2.Models{
 
         public void save(User u){
             using(Database1Entities3 b=new Database1Entities3()){
+                u.Password = BCrypt.Net.BCrypt.HashPassword(u.Password);
                 b.Users.Add(u);
                 b.SaveChanges();
             }

@@ -39,7 +39,7 @@ namespace project2.Models
             using (Database1Entities var = new Database1Entities())
             {
                 Member m = var.Members.Find(id);
-                var.Members.Remove(m);
+                if (m != null) var.Members.Remove(m);
                 var.SaveChanges();
             }
         }

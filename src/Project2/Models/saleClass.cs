@@ -39,7 +39,7 @@ namespace project2.Models
             using (Database1Entities var = new Database1Entities())
             {
                 sale m = var.sales.Find(id);
-                var.sales.Remove(m);
+                if (m != null) var.sales.Remove(m);
                 var.SaveChanges();
             }
         }

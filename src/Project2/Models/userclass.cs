@@ -8,7 +8,7 @@ namespace project2.Models
         {
             using (Database1Entities cx = new Database1Entities())
             {
-                return cx.users.Any(x => x.username == u.username && x.password == u.password);
+                return u.password != null && cx.users.Where(x => x.username == u.username).ToList().Any(x => BCrypt.Net.BCrypt.Verify(u.password, x.password));
             }
         }
     }
