@@ -31,7 +31,8 @@ namespace Project2.Forms
             da = new SqlDataAdapter("Select * From LoginTable ORDER BY UserID ASC", General.conn);
             da.Fill(dt);
             dataGridView.DataSource = dt;
-            this.dataGridView.Columns[2].Visible = false;
+            foreach (DataGridViewColumn column in dataGridView.Columns)
+                if (column.DataPropertyName == "Password") column.Visible = false;
             if (General.Language == "ar-JO")
             {
                 this.dataGridView.Columns[0].HeaderText = "الترميز";
@@ -217,6 +218,8 @@ namespace Project2.Forms
 
                 }
                 dataGridView.DataSource = dt;
+                foreach (DataGridViewColumn column in dataGridView.Columns)
+                    if (column.DataPropertyName == "Password") column.Visible = false;
                 SyncData();
             }
 
@@ -286,6 +289,7 @@ namespace Project2.Forms
 
         private void FrmUsers_Load(object sender, EventArgs e)
         {
+            this.dataGridView.Columns[2].Visible = false;
             SyncData();
         }
 
