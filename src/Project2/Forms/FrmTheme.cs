@@ -92,13 +92,16 @@ namespace Project2.Forms
 				this.ComboBoxControl.PaletteMode = PaletteMode.Office2007Silver;
 				return;
 			case 5: case 6: case 7: case 8: case 9: case 10: case 11:
-				this.btnClose.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
-				this.btnSave.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
-				this.kryptonLabel1.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
-				this.kryptonLabel2.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
-				this.ComboBoxBackground.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
-				this.ComboBoxControl.PaletteMode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
+			{
+				PaletteMode mode = FrmTheme.MorePalettes[this.ComboBoxControl.SelectedIndex - 5];
+				this.btnClose.PaletteMode = mode;
+				this.btnSave.PaletteMode = mode;
+				this.kryptonLabel1.PaletteMode = mode;
+				this.kryptonLabel2.PaletteMode = mode;
+				this.ComboBoxBackground.PaletteMode = mode;
+				this.ComboBoxControl.PaletteMode = mode;
 				return;
+			}
 			default:
 				return;
 			}

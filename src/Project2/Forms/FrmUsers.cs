@@ -31,8 +31,7 @@ namespace Project2.Forms
             da = new SqlDataAdapter("Select * From LoginTable ORDER BY UserID ASC", General.conn);
             da.Fill(dt);
             dataGridView.DataSource = dt;
-            foreach (DataGridViewColumn column in dataGridView.Columns)
-                if (column.DataPropertyName == "Password") column.Visible = false;
+            HidePassword();
             if (General.Language == "ar-JO")
             {
                 this.dataGridView.Columns[0].HeaderText = "الترميز";
@@ -218,8 +217,7 @@ namespace Project2.Forms
 
                 }
                 dataGridView.DataSource = dt;
-                foreach (DataGridViewColumn column in dataGridView.Columns)
-                    if (column.DataPropertyName == "Password") column.Visible = false;
+                HidePassword();
                 SyncData();
             }
 
@@ -282,6 +280,13 @@ namespace Project2.Forms
             { }
         }
 
+        // The grid never shows the stored password hash, whichever columns it has been given.
+        private void HidePassword()
+        {
+            foreach (DataGridViewColumn column in dataGridView.Columns)
+                if (column.DataPropertyName == "Password") column.Visible = false;
+        }
+
         private void dataGridView_Click(object sender, EventArgs e)
         {
             SyncData();
@@ -289,7 +294,7 @@ namespace Project2.Forms
 
         private void FrmUsers_Load(object sender, EventArgs e)
         {
-            this.dataGridView.Columns[2].Visible = false;
+            HidePassword();
             SyncData();
         }
 
