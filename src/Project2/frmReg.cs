@@ -169,14 +169,7 @@ namespace Project2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_Check4 is object)
-                {
-                }
-
                 _Check4 = value;
-                if (_Check4 is object)
-                {
-                }
             }
         }
 
@@ -196,14 +189,7 @@ namespace Project2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_Check3 is object)
-                {
-                }
-
                 _Check3 = value;
-                if (_Check3 is object)
-                {
-                }
             }
         }
 
@@ -217,14 +203,7 @@ namespace Project2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_Check2 is object)
-                {
-                }
-
                 _Check2 = value;
-                if (_Check2 is object)
-                {
-                }
             }
         }
 
@@ -238,14 +217,7 @@ namespace Project2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_Check1 is object)
-                {
-                }
-
                 _Check1 = value;
-                if (_Check1 is object)
-                {
-                }
             }
         }
 
@@ -259,14 +231,7 @@ namespace Project2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_Label1 is object)
-                {
-                }
-
                 _Label1 = value;
-                if (_Label1 is object)
-                {
-                }
             }
         }
 
@@ -276,7 +241,6 @@ namespace Project2
         [DebuggerStepThrough()]
         private void InitializeComponent()
         {
-            var resources = new System.Resources.ResourceManager(typeof(frmReg));
             components = new System.ComponentModel.Container();
             ToolTip1 = new System.Windows.Forms.ToolTip(components);
             ToolTip1.Active = true;
