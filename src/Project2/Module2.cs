@@ -151,7 +151,7 @@ namespace Project2
         public static void Main(String[] cmdArgs)
         {
 
-            if(cmdArgs.GetLength(0) >= 1)
+            if(cmdArgs.Length >= 1)
             {
                 string input = cmdArgs[0];
                 string json = File.ReadAllText(input);
