@@ -481,8 +481,8 @@ namespace Project2
 
 		private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
-			int num = 75;
-			int num2 = General.height;
+			int width = 75;
+			int y = General.height;
 			e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Millimeter;
 			this.dtAttachments.Clear();
 			this.daAttachments = new SqlDataAdapter("Select * From AttachmentsTable", General.conn);
@@ -492,53 +492,53 @@ namespace Project2
 			{
 				using (System.Drawing.Image image = System.Drawing.Image.FromStream(fileStream))
 				{
-					e.Graphics.DrawImage(image, 0, 0, num, num2);
+					e.Graphics.DrawImage(image, 0, 0, width, y);
 				}
 			}
 			this.dtCashDate.Clear();
 			this.daCashDate = new SqlDataAdapter("Select Background,CasherDate From CasherTable  Where  UserName =@UserName", General.conn);
 			this.daCashDate.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
 			this.daCashDate.Fill(this.dtCashDate);
-			double num3 = System.Convert.ToDouble(this.dtCashDate.Rows[0][0]);
-			System.DateTime dateTime = System.Convert.ToDateTime(this.dtCashDate.Rows[0][1]);
+			double background = System.Convert.ToDouble(this.dtCashDate.Rows[0][0]);
+			System.DateTime casherDate = System.Convert.ToDateTime(this.dtCashDate.Rows[0][1]);
 			this.dtSalesDiscount.Clear();
 			this.daSalesDiscount = new SqlDataAdapter("SELECT TotalPrice,Discount,UserName,BillDate FROM BillSoldTable WHERE  BillDate >= @FromDate And UserName=@UserName", General.conn);
-			this.daSalesDiscount.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime);
+			this.daSalesDiscount.SelectCommand.Parameters.AddWithValue("@FromDate", casherDate);
 			this.daSalesDiscount.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
 			this.daSalesDiscount.Fill(this.dtSalesDiscount);
-			double num4 = 0.0;
-			double num5 = 0.0;
+			double sales = 0.0;
+			double discount = 0.0;
 			for (int i = 0; i < this.dtSalesDiscount.Rows.Count; i++)
 			{
-				num4 += System.Convert.ToDouble(this.dtSalesDiscount.Rows[i][0].ToString());
-				num5 += System.Convert.ToDouble(this.dtSalesDiscount.Rows[i][1].ToString());
+				sales += System.Convert.ToDouble(this.dtSalesDiscount.Rows[i][0].ToString());
+				discount += System.Convert.ToDouble(this.dtSalesDiscount.Rows[i][1].ToString());
 			}
 			this.dtExpense.Clear();
 			this.daExpense = new SqlDataAdapter("SELECT ExpensesAmount,ExpensesDate,UserName FROM ExpensesTable WHERE  ExpensesDate >= @FromDate And UserName=@UserName", General.conn);
-			this.daExpense.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime);
+			this.daExpense.SelectCommand.Parameters.AddWithValue("@FromDate", casherDate);
 			this.daExpense.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
 			this.daExpense.Fill(this.dtExpense);
-			double num6 = 0.0;
+			double expenses = 0.0;
 			for (int j = 0; j < this.dtExpense.Rows.Count; j++)
 			{
-				num6 += System.Convert.ToDouble(this.dtExpense.Rows[j][0].ToString());
+				expenses += System.Convert.ToDouble(this.dtExpense.Rows[j][0].ToString());
 			}
-			double num7 = 0.0;
-			double num8 = 0.0;
+			double deletedBills = 0.0;
+			double deletedBillsTotal = 0.0;
 			this.dtCasherDeletedBills.Clear();
 			this.daCasherDeletedBills = new SqlDataAdapter("select TotalPrice from BillDeletedHistory where ( BillDate >= @FromDate and BillDate <= @ToDate and UserName=@UserName )", General.conn);
 			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@UserName", General.UsernName ?? "");
-			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@FromDate", dateTime);
+			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@FromDate", casherDate);
 			this.daCasherDeletedBills.SelectCommand.Parameters.AddWithValue("@ToDate", System.DateTime.Now);
 			this.daCasherDeletedBills.Fill(this.dtCasherDeletedBills);
-			num7 = (double)this.dtCasherDeletedBills.Rows.Count;
+			deletedBills = this.dtCasherDeletedBills.Rows.Count;
 			for (int k = 0; k < this.dtCasherDeletedBills.Rows.Count; k++)
 			{
-				num8 += System.Convert.ToDouble(this.dtCasherDeletedBills.Rows[k][0]);
+				deletedBillsTotal += System.Convert.ToDouble(this.dtCasherDeletedBills.Rows[k][0]);
 			}
-			System.TimeSpan timeSpan = System.DateTime.Now - dateTime;
-			e.Graphics.DrawString("                                       " + dateTime.ToString() + "          :من", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 2));
-			e.Graphics.DrawString("                                       " + System.DateTime.Now.ToString() + "          :الى", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 4));
+			System.TimeSpan timeSpan = System.DateTime.Now - casherDate;
+			e.Graphics.DrawString("                                       " + casherDate.ToString() + "          :من", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 2));
+			e.Graphics.DrawString("                                       " + System.DateTime.Now.ToString() + "          :الى", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 4));
 			e.Graphics.DrawString(string.Concat(new string[]
 			{
 				"                                             ",
@@ -548,24 +548,24 @@ namespace Project2
 				":",
 				string.Format("{00:00}", timeSpan.Minutes),
 				"          :ايام "
-			}), new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 4));
-			e.Graphics.DrawString("                                           " + General.UsernName + "          :اسم المستخدم ", new System.Drawing.Font("Arial", 10f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 5));
-			e.Graphics.DrawString("--------------------------------------------------------------------------------------------------------", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 3));
-			e.Graphics.DrawString("                                                            :ارضية الكاش", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
-			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", num3) + "                                 ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
-			e.Graphics.DrawString("                                                            :المبيعات", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
-			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", num4) + "          ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
-			e.Graphics.DrawString("                                                            :الخصومات", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
-			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", num5) + "           ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
-			e.Graphics.DrawString("                                                            :المصاريف", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
-			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", num6) + "           ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
-			e.Graphics.DrawString("                                                            :الفواتير المحدوفة", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
-			e.Graphics.DrawString("                                        " + num7.ToString() + "                                        ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
-			e.Graphics.DrawString("                                                            :قيمة الفواتير المحذوفة", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
-			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", num8) + "                                              ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
-			e.Graphics.DrawString("                                    ---------------                                           ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 3));
-			e.Graphics.DrawString("                                                            :صافي المبيعات", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2 += 6));
-			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", num4 - num6) + "                                   ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, num2));
+			}), new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 4));
+			e.Graphics.DrawString("                                           " + General.UsernName + "          :اسم المستخدم ", new System.Drawing.Font("Arial", 10f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 5));
+			e.Graphics.DrawString("--------------------------------------------------------------------------------------------------------", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 3));
+			e.Graphics.DrawString("                                                            :ارضية الكاش", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 6));
+			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", background) + "                                 ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y));
+			e.Graphics.DrawString("                                                            :المبيعات", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 6));
+			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", sales) + "          ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y));
+			e.Graphics.DrawString("                                                            :الخصومات", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 6));
+			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", discount) + "           ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y));
+			e.Graphics.DrawString("                                                            :المصاريف", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 6));
+			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", expenses) + "           ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y));
+			e.Graphics.DrawString("                                                            :الفواتير المحدوفة", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 6));
+			e.Graphics.DrawString("                                        " + deletedBills.ToString() + "                                        ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y));
+			e.Graphics.DrawString("                                                            :قيمة الفواتير المحذوفة", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 6));
+			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", deletedBillsTotal) + "                                              ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y));
+			e.Graphics.DrawString("                                    ---------------                                           ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 3));
+			e.Graphics.DrawString("                                                            :صافي المبيعات", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y += 6));
+			e.Graphics.DrawString("                                        " + System.String.Format("{0:N2}", sales - expenses) + "                                   ", new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.Point(0, y));
 			// The print controller disposes the page's Graphics; disposing it here crashes Mono's printing.
 		}
 
