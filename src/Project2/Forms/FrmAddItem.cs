@@ -249,16 +249,16 @@ namespace Project2.Forms
                 }
                 // Only "en-US" and "ar-JO" set a prompt text. Any other language shows an empty
                 // prompt.
-                string strz = "";
+                string msg = "";
                 if (General.Language == "en-US")
                 {
-                    strz = "Delete this Item";
+                    msg = "Delete this Item";
                 }
                 if (General.Language == "ar-JO")
                 {
-                    strz = "احذف هذه المادة";
+                    msg = "احذف هذه المادة";
                 }
-                if (KryptonMessageBox.Show($"{strz}", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                if (KryptonMessageBox.Show(msg, "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
 
                     // Deletes by id, so only the selected item is removed, not others of the same
@@ -289,18 +289,18 @@ namespace Project2.Forms
         {
             try
             {
-                string strz = "";
+                string msg = "";
                 if (General.Language == "en-US")
                 {
-                    strz = "Delete this Item";
+                    msg = "Delete this Item";
                 }
                 if (General.Language == "ar-JO")
                 {
-                    strz = "احذف هذه المادة";
+                    msg = "احذف هذه المادة";
                 }
                 if (e.KeyCode == Keys.Delete)
                 {
-                  if (KryptonMessageBox.Show($"{strz}", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                  if (KryptonMessageBox.Show(msg, "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                   {
 
                     cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemId=@ItemId", General.conn);
@@ -368,16 +368,16 @@ namespace Project2.Forms
                 {
                     return;
                 }
-                string strz = "";
+                string msg = "";
                 if (General.Language == "en-US")
                 {
-                    strz = "Delete this Item";
+                    msg = "Delete this Item";
                 }
                 if (General.Language == "ar-JO")
                 {
-                    strz = "احذف هذه المادة";
+                    msg = "احذف هذه المادة";
                 }
-                if (KryptonMessageBox.Show($"{strz}", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                if (KryptonMessageBox.Show(msg, "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
 
                     cmd = new SqlCommand("DELETE FROM ItemsTable WHERE ItemId=@ItemId", General.conn);
@@ -520,17 +520,17 @@ namespace Project2.Forms
                 General.conn.Close();
 
                 comboBox_SelectedIndexChanged(sender, e);
-                string g = "";
+                string msg = "";
                 if (General.Language == "ar-JO")
                 {
-                    g = "تم الحفظ";
+                    msg = "تم الحفظ";
                 }
                 if (General.Language == "en-US")
                 {
-                    g = "Saved";
+                    msg = "Saved";
                 }
 
-                KryptonMessageBox.Show(g, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                KryptonMessageBox.Show(msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             }
             catch (Exception ex)

@@ -74,7 +74,7 @@ namespace Project2.Forms
 
                 if (dt.Rows.Count == 0)
                 {
-                    lblBillNumber.Text = "101".ToString();
+                    lblBillNumber.Text = "101";
                     return;
                 }
                 int BillLastID = Convert.ToInt32(dt.Rows[dt.Rows.Count - 1][0].ToString());
