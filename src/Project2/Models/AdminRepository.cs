@@ -25,8 +25,7 @@ namespace project2.Models
 
             using (Database1Entities3 e = new Database1Entities3())
             {
-                List<Admin> l = e.Admins.Where(x => x.Username == username).ToList();
-                return l;
+                return e.Admins.Where(x => x.Username == username).ToList();
             }
         }
     }

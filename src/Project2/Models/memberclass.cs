@@ -15,32 +15,31 @@ namespace project2.Models
 
         public Member update(int id)
         {
-            using (Database1Entities v = new Database1Entities())
+            using (Database1Entities cx = new Database1Entities())
             {
-                Member m = v.Members.Find(id);
-                return m;
+                return cx.Members.Find(id);
             }
         }
 
         public void updateconfirm(Member t1)
         {
-            using (Database1Entities var = new Database1Entities())
+            using (Database1Entities cx = new Database1Entities())
             {
-                Member m = var.Members.Find(t1.Id);
+                Member m = cx.Members.Find(t1.Id);
                 m.name = t1.name;
                 m.phnno = t1.phnno;
                 m.address = t1.address;
                 m.email = t1.email;
-                var.SaveChanges();
+                cx.SaveChanges();
             }
         }
         public void delete(int id)
         {
-            using (Database1Entities var = new Database1Entities())
+            using (Database1Entities cx = new Database1Entities())
             {
-                Member m = var.Members.Find(id);
-                if (m != null) var.Members.Remove(m);
-                var.SaveChanges();
+                Member m = cx.Members.Find(id);
+                if (m != null) cx.Members.Remove(m);
+                cx.SaveChanges();
             }
         }
     }

@@ -15,32 +15,31 @@ namespace project2.Models
 
         public sale update(int id)
         {
-            using (Database1Entities v = new Database1Entities())
+            using (Database1Entities cx = new Database1Entities())
             {
-                sale m = v.sales.Find(id);
-                return m;
+                return cx.sales.Find(id);
             }
         }
 
         public void updateconfirm(sale t1)
         {
-            using (Database1Entities var = new Database1Entities())
+            using (Database1Entities cx = new Database1Entities())
             {
-                sale m = var.sales.Find(t1.Id);
+                sale m = cx.sales.Find(t1.Id);
                 m.name = t1.name;
                 m.phnno = t1.phnno;
                 m.address = t1.address;
                 m.email = t1.email;
-                var.SaveChanges();
+                cx.SaveChanges();
             }
         }
         public void delete(int id)
         {
-            using (Database1Entities var = new Database1Entities())
+            using (Database1Entities cx = new Database1Entities())
             {
-                sale m = var.sales.Find(id);
-                if (m != null) var.sales.Remove(m);
-                var.SaveChanges();
+                sale m = cx.sales.Find(id);
+                if (m != null) cx.sales.Remove(m);
+                cx.SaveChanges();
             }
         }
     }
