@@ -8,11 +8,11 @@ namespace project2.Controllers
 {
     public class AdminController : Controller
     {
-        private IadminRepository obj;
+        private IadminRepository adminObj;
         private IProductRepository prod;
         public AdminController(IadminRepository i,IProductRepository p)
         {
-            obj = i;
+            adminObj = i;
             prod = p;
         }
         // Every action but the sign-in pages needs an admin signed in (Admin/signin or Login/verifylogin).
@@ -104,7 +104,7 @@ namespace project2.Controllers
             }
             if (u1.Username != null && u1.Password != null)
             {
-                List<Admin> b = obj.verify(u1.Username);
+                List<Admin> b = adminObj.verify(u1.Username);
                 foreach (Admin a in b)
                 {
                     if (a.Username == u1.Username && BCrypt.Net.BCrypt.Verify(u1.Password, a.Password))
@@ -130,7 +130,7 @@ namespace project2.Controllers
         public ActionResult signup(Admin u1)
 
         {
-         obj.save(u1);
+         adminObj.save(u1);
 
             return RedirectToAction("Index", "Admin");
         }

@@ -8,10 +8,10 @@ namespace project2.Controllers
 {
     public class CategoriesController : Controller
     {
-        IUserRepository obj;
+        IUserRepository userObj;
         public CategoriesController(IUserRepository i)
         {
-            obj = i;
+            userObj = i;
         }
         [HttpPost]
         public ActionResult login(User u1)
@@ -29,7 +29,7 @@ namespace project2.Controllers
             }
             if (u1.Username != null && u1.Password != null)
             {
-                List<User> l = obj.userList();
+                List<User> l = userObj.userList();
                 foreach (User u in l)
                 {
                     if (u.Username == u1.Username && BCrypt.Net.BCrypt.Verify(u1.Password, u.Password))
@@ -50,7 +50,7 @@ namespace project2.Controllers
         }
         public ActionResult logup(User u1)
         {
-            obj.save(u1);
+            userObj.save(u1);
             return RedirectToAction("Index", "Home");
             
         }
@@ -66,7 +66,7 @@ namespace project2.Controllers
         public JsonResult CheckUserName(string uname)
         {
            
-            List<User> l = obj.userList();
+            List<User> l = userObj.userList();
             foreach (User u in l)
             {
                 if (u.Username == uname)

@@ -8,10 +8,10 @@ namespace project2.Controllers
 {
     public class ProductController : Controller
     {
-        IProductRepository obj;
+        IProductRepository prod;
         public ProductController(IProductRepository i)
         {
-            obj = i;
+            prod = i;
         }
         public ActionResult Index()
         {
@@ -20,47 +20,47 @@ namespace project2.Controllers
         public ActionResult WomenCasual()
         {
 
-            List<WomenCasual> l = obj.womenCasual();
+            List<WomenCasual> l = prod.womenCasual();
             return View(l);
         }
         public ActionResult WomenFormal()
         {
-            List<WomenFormal> l = obj.womenFormal();
+            List<WomenFormal> l = prod.womenFormal();
             return View(l);
         }
         public ActionResult WomenFancy()
         {
-            List<WomenFancy> l = obj.womenFancy();
+            List<WomenFancy> l = prod.womenFancy();
             return View(l);
         }
         public ActionResult MenCasual()
         {
-            List<MenCasual> l = obj.menCasual();
+            List<MenCasual> l = prod.menCasual();
             return View(l);
         }
         public ActionResult MenFormal()
         {
-            List<MenFormal> l = obj.menFormal();
+            List<MenFormal> l = prod.menFormal();
             return View(l);
         }
         public ActionResult MenFancy()
         {
-            List<MenFancy> l = obj.menFancy();
+            List<MenFancy> l = prod.menFancy();
             return View(l);
         }
         public ActionResult KisdsCasual()
         {
-            List<KisdsCasual> l = obj.kidsCasual();
+            List<KisdsCasual> l = prod.kidsCasual();
             return View(l);
         }
         public ActionResult KidsFormal()
         {
-            List<KidsFormal> l = obj.kidsFormal();
+            List<KidsFormal> l = prod.kidsFormal();
             return View(l);
         }
         public ActionResult KidsFancy()
         {
-            List<KidsFancy> l = obj.kidsFancy();
+            List<KidsFancy> l = prod.kidsFancy();
             return View(l);
         }
     }
