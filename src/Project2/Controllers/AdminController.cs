@@ -16,11 +16,11 @@ namespace project2.Controllers
             prod = p;
         }
         // Every action but the sign-in pages needs an admin signed in (Admin/signin or Login/verifylogin).
-        protected override void OnActionExecuting(ActionExecutingContext c)
+        protected override void OnActionExecuting(ActionExecutingContext filterContext)
         {
-            string a = c.ActionDescriptor.ActionName;
-            if (Session["username"] == null && a != "login" && a != "signin" && a != "Signerror")
-                c.Result = RedirectToAction("login", "Admin");
+            string action = filterContext.ActionDescriptor.ActionName;
+            if (Session["username"] == null && action != "login" && action != "signin" && action != "Signerror")
+                filterContext.Result = RedirectToAction("login", "Admin");
         }
         // GET: Admin
         public ActionResult Index()
@@ -91,35 +91,34 @@ namespace project2.Controllers
         [HttpPost]
         public ActionResult signin(Admin u1)
         {
-            bool f = false;
+            bool flag = false;
             if (u1.Username == null)
             {
-                f = true;
+                flag = true;
                 ModelState.AddModelError("Username", "Please provide a valid Username");
             }
             if (u1.Password == null)
             {
-                f = true;
+                flag = true;
                 ModelState.AddModelError("Password", "Please provide a valid Password");
             }
             if (u1.Username != null && u1.Password != null)
             {
-                List<Admin> b = adminObj.verify(u1.Username);
-                foreach (Admin a in b)
+                List<Admin> admins = adminObj.verify(u1.Username);
+                foreach (Admin a in admins)
                 {
                     if (a.Username == u1.Username && BCrypt.Net.BCrypt.Verify(u1.Password, a.Password))
                     {
-                        f = true;
+                        flag = true;
                         Session["username"] = a.Username;
                         return RedirectToAction("Index", "Admin");
                     }
                 }
                 return RedirectToAction("Signerror", "Admin");
             }
-            if (f == false)
+            if (flag == false)
             {
-                var s = "Username or password invalid!";
-                ViewBag.label = s;
+                ViewBag.label = "Username or password invalid!";
             }
             return View();
         }

@@ -220,9 +220,7 @@ namespace project2.Controllers
             }
             o1.Price = sum.ToString();
             
-            DateTime today = DateTime.Today;
-           
-            o1.Date =today.ToString();
+            o1.Date = DateTime.Today.ToString();
             orderObj.saveOrder(o1);
             listmc = new List<MenCasual>();
             listmf = new List<MenFancy>();

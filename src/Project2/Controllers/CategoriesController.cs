@@ -43,8 +43,7 @@ namespace project2.Controllers
             }
             if (!flag)
             {
-                string al = "Username or password invalid!";
-                ViewBag.label = al;
+                ViewBag.label = "Username or password invalid!";
             }
             return View();
         }

@@ -18,8 +18,7 @@ namespace project2.Controllers
         [HttpPost]
         public ActionResult verifylogin(user u)
         {
-            bool i = iuser.verifylogin(u);
-            if(i)
+            if(iuser.verifylogin(u))
             {
                 Session["username"] = u.username;
                 return RedirectToAction("Index","Admin");
