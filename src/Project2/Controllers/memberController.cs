@@ -49,16 +49,15 @@ namespace project2.Controllers
         public ActionResult search(string Name)
         {
             bool flag = false;
-            var something = Request["name"];
             try
             {
-                var variable = cx.Members.First(x => x.name == Name);
-                if (variable != null)
+                var member = cx.Members.First(x => x.name == Name);
+                if (member != null)
                 {
                     flag = true;
                 }
                
-            }catch (InvalidOperationException e)
+            }catch (InvalidOperationException)
             {
 
             }
